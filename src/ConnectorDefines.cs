@@ -1,0 +1,4 @@
+/// <summary>
+/// 消息回调
+/// </summary>
+public delegate void MessageCallback(RpcArguments results);
