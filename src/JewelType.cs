@@ -32,4 +32,11 @@ public enum JewelType
     JT_HEROSKILL = 19,   //英雄技能
 	JT_FORZE    = 20,	  //竞技模式强制消除宝石增加
 	JT_STONE		= 21,  //石头
+
+	// Range names used by the board code: normal colours are JT_RDomain..JT_BDomain, props start
+	// at JT_DomainBomb, and JT_MAGIC ends the loop over jewel and prop types.
+	JT_RDomain = JT_1,
+	JT_BDomain = JT_5,
+	JT_DomainBomb = JT_RADBOMB,
+	JT_MAGIC = JT_PROPMAXNUM,
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using pmg;
 using com.bravarex.pmg.proto.client;
 
 /// <summary>

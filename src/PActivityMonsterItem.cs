@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 
 public class PActivityMonsterItem : MonoBehaviour {
 	public PUIActorSprite _spriteMonster;

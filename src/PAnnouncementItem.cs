@@ -1,5 +1,4 @@
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
 
 public class PAnnouncementItem : MonoBehaviour {
 	public GameObject background;

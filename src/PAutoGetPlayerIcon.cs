@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
 
 public class PAutoGetPlayerIcon : MonoBehaviour
 {

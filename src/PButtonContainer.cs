@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
 
 public class PButtonContainer : MonoBehaviour {
 

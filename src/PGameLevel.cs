@@ -3,69 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public enum GameStateType
-{
-    /// <summary>
-    /// Guide steps are negative and consecutive so that ChangeState(gameState + 1) walks
-    /// STEP1..STEP4 and then lands on GST_READY; inserting a value here breaks that walk.
-    /// </summary>
-    GST_GUIDE_STEP1 = -5,
-    GST_GUIDE_STEP2 = -4,
-    GST_GUIDE_STEP3 = -3,
-    GST_GUIDE_STEP4 = -2,
-    /// <summary>
-    /// GST_READY must stay at -1 so the states after it start at 0; ordered comparisons such as
-    /// "gameState &lt;= GST_READY" and "gameState &gt; GST_CHECKFRIENDPOWER" depend on this order.
-    /// </summary>
-    GST_READY = -1,
-    GST_CHECKFRIENDPOWER,
-    GST_PUSHMESSAGE,
-    GST_START,
-    GST_GAME,
-    GST_PAUSE,
-    GST_TIMEUP,
-    GST_BONUSSTATE,
-    GST_ENDGAME,
-    GST_GAMEENDBUY,
-    GST_WIN,
-}
-
-public enum JewelType
-{
-    /// <summary>
-    /// JT_JEWEL1..JT_JEWEL5 must stay 1..5: UseStarProp indexes a five-slot array with (int)type -
-    /// 1, and several places cast an int 1..maxJewelNum straight to JewelType.
-    /// </summary>
-    JT_NONE = 0,
-    JT_JEWEL1,
-    JT_JEWEL2,
-    JT_JEWEL3,
-    JT_JEWEL4,
-    JT_JEWEL5,
-
-    /// <summary>
-    /// Everything from JT_RADBOMB on is treated as a prop; LinkBeginEnd compares against JT_RADBOMB
-    /// to decide whether a cell can start a link, so new normal colours must go above it.
-    /// </summary>
-    JT_RADBOMB,
-    JT_BLUEBOMB,
-    JT_RAINBOW,
-    JT_DOUBLERAINBOW,
-    JT_SUPERSTAR,
-    JT_BRUSH,
-    JT_LUCKYBOMB,
-    JT_HEROSKILL,
-    JT_ADD_GAME_TIME_BOMB,
-    JT_ADD_GOLD_BOMB,
-    JT_ADD_COMBO_NUM_BOMB,
-    JT_ADD_HARM_BOMB,
-    /// <summary>
-    /// Input compares against JT_BALLISTIC_BOMB with "&lt;", so a tap on a ballistic bomb itself
-    /// never reaches UseProp; new prop types must be added above this one to be usable by tap.
-    /// </summary>
-    JT_BALLISTIC_BOMB,
-} ;
-
 
 /// <summary>
 /// Drives one battle level: builds the hex board, handles drag input and link rules, fires props,

@@ -1,4 +1,4 @@
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using NBNUnity;
 using UnityEngine;
 
 public class PManagerContainer

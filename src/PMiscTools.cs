@@ -2,9 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
-using Newtonsoft.Json;
 using com.bravarex.pmg.proto.client;
-using com.facebook;
 
 /// <summary>
 /// Icon that flies from a start point to a target counter and reports its value on arrival; batched

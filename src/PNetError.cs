@@ -75,7 +75,7 @@ public class PNetError : PHandleNetError {
 						if(PGameManager.Instance.ClientMode == EClientMode.kPublish)
 						{
 							url = "http://www.game-update.example/update.html";
-						}else if(PGameManager.Instance.ClientMode == EClientMode.kTest)
+						}else if(PGameManager.Instance.ClientMode == EClientMode.kDevelop)
 						{
 							url = "http://test.game-update.example/update.html";
 						}else if(PGameManager.Instance.ClientMode == EClientMode.kBusiness)

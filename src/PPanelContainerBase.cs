@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using com.bravarex.lannetra.proto;
-using com.bravarex.lannetra.proto.client;
 
 using System;
 using System.Reflection;
@@ -74,7 +72,7 @@ public class PPanelContainerBase : MonoBehaviour {
 				return rootPanelData;
 		}
 
-		public void RegisterPanelBaseByPerfabPath (string name, string path, Vector3 initPos)
+		public void RegisterPanelBaseByPerfabPath (string name, string path, Vector3 initPos = default(Vector3))
 		{
 				// The first registration of a name wins; later calls with the same name change
 				// nothing.
@@ -88,7 +86,7 @@ public class PPanelContainerBase : MonoBehaviour {
 		}
 
 		//加载Perfab生成冠以Panel
-		public GameObject RegisterPanelBaseByPerfabPath (string name, Vector3 local_pos)
+		public GameObject RegisterPanelBaseByPerfabPath (string name, Vector3 local_pos = default(Vector3))
 		{
 				try {
 						GameObject go_res = Resources.Load (name) as GameObject;

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-using com.bravarex.lannetra.proto;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 
 public class PPanelContainerExpression : PPanelContainerBase
 {

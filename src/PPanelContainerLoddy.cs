@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using pmg;
 using com.bravarex.pmg.proto.client;
 
 /// <summary>
@@ -192,7 +191,7 @@ public class PPanelContainerLoddy : PPanelContainerBase{
 		dic.Add("OkButtonNormalSpriteName", ButtonNormalSpriteName);
 		dic.Add("OkButtonPressSpriteName", ButtonPressSpriteName);
 		
-		Instance.RunPanel(PPanelContainerBase.EPanelRunMode.EPRM_OverLayer, "PanelInfo", dic);
+		Instance.RunPanel(EPanelRunMode.EPRM_OverLayer, "PanelInfo", dic);
 	}
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using pmg;
 using com.bravarex.pmg.proto.client;
 
 public class PPanelDailyMisson : PPanelBase {
@@ -11,11 +10,11 @@ public class PPanelDailyMisson : PPanelBase {
 	/// panel with the reply as "LuckyData".
 	/// </summary>
 	private void ButtonReward(){
-		PPanelContainerLoddy.Instance.RunPanel(PPanelContainerBase.EPanelRunMode.EPRM_Back);
+		PPanelContainerLoddy.Instance.RunPanel(EPanelRunMode.EPRM_Back);
 		PRequestManager.LottoOffset(0,delegate(LottoOffsetResponse response){
 			Dictionary<string, object> dic = new Dictionary<string, object>();
 			dic.Add("LuckyData",response);
-			PPanelContainerBase.Instance.RunPanel(PPanelContainerBase.EPanelRunMode.EPRM_OverLayer, "PanelLucky",dic);
+			PPanelContainerBase.Instance.RunPanel(EPanelRunMode.EPRM_OverLayer, "PanelLucky",dic);
 		});
 	}
 }

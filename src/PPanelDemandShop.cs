@@ -112,7 +112,7 @@ public class PPanelDemandShop : PPanelBase
 		PPanelContainerBase.Instance.RunPanelWait();
 		PRequestManager.IABPre(productId, delegate(string developerPay) {
 			PStoreManager.Instance.BuyProduct(productId + ";" + developerPay, delegate(PStoreManager.EStoreStatus storeStatus, string receiptData) {
-				if(storeStatus == PStoreManager.EStoreStatus.ESS_Success) {
+				if(storeStatus == PStoreManager.EStoreStatus.ESS_OK) {
 					PRequestManager.IABProduct(receiptData, delegate(bool success) {
 						PPanelContainerBase.Instance.ClosePanelWait();
 						if(success) {
@@ -137,6 +137,6 @@ public class PPanelDemandShop : PPanelBase
 	}
 	
 	public void ButtonClosePanelDemandShop(){
-		PPanelContainerBase.Instance.RunPanel(PPanelContainerBase.EPanelRunMode.EPRM_Back, "PanelDemandShop");
+		PPanelContainerBase.Instance.RunPanel(EPanelRunMode.EPRM_Back, "PanelDemandShop");
 	}
 }

@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
 using System.Collections.Generic;
-using LANNETRA;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
 /// <summary>
 /// 金币商店界面

@@ -1,6 +1,5 @@
 using UnityEngine;
-using LANNETRA;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 
 /// <summary>
 /// Single-offer lives shop: only the first server item is shown and bought.

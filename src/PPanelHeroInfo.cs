@@ -1,6 +1,5 @@
-using LANNETRA;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 /// <summary>
 /// 动物详细信息界面
 /// </summary>

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using LANNETRA;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 /// <summary>
 /// 邀请好友界面
 /// </summary>

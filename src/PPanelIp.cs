@@ -48,7 +48,7 @@ public class PPanelIp : MonoBehaviour
 	{
 		string baseUrl = "http://server1.example/";
 		
-		if(PGameManager.Instance.ClientMode == EClientMode.ECM_QA)
+		if(PGameManager.Instance.ClientMode == EClientMode.kDevelop)
 		{
 			baseUrl = "http://server1.example/";
 		}

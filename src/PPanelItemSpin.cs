@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using LANNETRA;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 
 public class PPanelItemSpin : PPanelBase
 {

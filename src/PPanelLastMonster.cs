@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DDFinalSnap;
-using com.bravarex.lannetra.proto.client;
-using OnePF;
 
 public class PPanelLastMonster : PPanelBase
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PMGPackage;
-using pmg.zip.protobuf;
-using Assets.Scripts.PackageCore.ProtobufModel;
 
 using UnityEngine;
 using Google.ProtocolBuffers;

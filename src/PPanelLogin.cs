@@ -249,7 +249,7 @@ public class PPanelLogin : PPanelBase
 		
 		PSocialFB.Instance.Login((state)=>{
 		
-			if(state == ESocialResponseState.ESRS_Success)
+			if(state == ESocialResponseState.ESRS_Ok)
 			{
 				Log.Info("login success");
 					

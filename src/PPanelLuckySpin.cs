@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using com.bravarex.pmg.proto.client;
 
 /// <summary>
 /// A wheel arc in degrees from angle1 to angle2.

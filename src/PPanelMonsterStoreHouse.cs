@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
-using Proto = com.bravarex.lannetra.proto;
 
 
 /// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using com.bravarex.pmg.proto.client;
 
 public class PPanelProfile : PPanelBase
 {

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DDFinalSnap;
-using com.bravarex.lannetra.proto.client;
-using OnePF;
+using com.bravarex.pmg.proto.client;
 
 public class PPanelPushProp : PPanelBase {
 	public GameObject actor_icon;

@@ -1,8 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using com.bravarex.lannetra.proto.client;
-using Proto = com.bravarex.lannetra.proto;
+using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
 
 

@@ -1,7 +1,4 @@
 using UnityEngine;
-using DDFinalSnap;
-using com.bravarex.lannetra.proto.client;
-using OnePF;
 
 public class PPanelRefreshScore : PPanelBase {
 	public GameObject score;

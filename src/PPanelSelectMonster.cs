@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
-using PCustomDataType;
 
 
 /// <summary>

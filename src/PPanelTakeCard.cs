@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DDFinalSnap;
-using com.bravarex.lannetra.proto.client;
-using OnePF;
 
 public class PPanelTakeCard : PPanelBase {
 	public GameObject itemObj;

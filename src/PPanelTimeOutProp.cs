@@ -1,9 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using DDFinalSnap;
-using com.bravarex.lannetra.proto.client;
-using OnePF;
+using com.bravarex.pmg.proto.client;
 
 /// <summary>
 /// Same purchase flow as PPanelPushProp, but driven by ShopItem2.

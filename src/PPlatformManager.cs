@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Facebook;
 
 using com.bravarex.pmg.proto.client;
-using com.bravarex.pmg.proto.message;
 
 /// <summary>
 /// Routes calls to the platform in use and matches native dialog results back to the delegate that

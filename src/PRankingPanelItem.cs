@@ -1,6 +1,5 @@
 using UnityEngine;
 using com.bravarex.pmg.proto.client;
-using PCustomDataType;
 
 /// <summary>
 /// One leaderboard row: your own row allows editing your signature, a friend's row allows sending a

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using com.bravarex.pmg.proto.client;
-using PCustomDataType;
 
 public class PRankingPanelView : MonoBehaviour
 {

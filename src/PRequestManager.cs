@@ -328,7 +328,7 @@ public class PRequestManager : PManagerBase
 											// language code is put in place of {0}, so a URL
 											// holding braces that are not format items throws
 											// FormatException.
-											string activityKey = string.Format(response.ActivityUrl[i], PLanguageManager.Instance.Language);
+											string activityKey = string.Format(response.GetActivityUrl(i), PLanguageManager.Instance.Language);
 											Globals.activityKey_List.Add(activityKey);
 											
 											// The URL is written as both key and value so that
@@ -359,7 +359,7 @@ public class PRequestManager : PManagerBase
 									Globals.activityKey_List.Clear();
 									for(int i=0; i<response.ActivityUrlCount; i++)
 									{
-										string activityKey = string.Format(response.ActivityUrl[i], PLanguageManager.Instance.Language);
+										string activityKey = string.Format(response.GetActivityUrl(i), PLanguageManager.Instance.Language);
 										Globals.activityKey_List.Add(activityKey);
 										
 										PlayerPrefs.SetString(activityKey, activityKey);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
 
 /// <summary>

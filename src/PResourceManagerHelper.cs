@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 using UnityEngine;
 using Google.ProtocolBuffers;
-using com.bravarex.lannetra.proto.client;
+using com.bravarex.pmg.proto.client;
 
 /// <summary>
 /// Survives scene loads so pending texture coroutines are not cut off.

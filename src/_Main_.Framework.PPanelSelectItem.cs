@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using com.bravarex.lannetra.proto.client;
-using Type = com.bravarex.lannetra.proto.client.BuffType;
+using com.bravarex.pmg.proto.client;
+using Type = com.bravarex.pmg.proto.client.BuffType;
 
 /// <summary>
 /// Pre-round boost selection panel: item toggles with exclusion rules, the free-spin meter, the

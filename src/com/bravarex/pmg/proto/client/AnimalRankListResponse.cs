@@ -1,0 +1,248 @@
+#pragma warning disable 1591, 0612, 3021
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
+namespace com.bravarex.pmg.proto.client {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class AnimalRankListResponse : pb::GeneratedMessageLite<AnimalRankListResponse, AnimalRankListResponse.Builder> {
+    private AnimalRankListResponse() {}
+    private static readonly AnimalRankListResponse defaultInstance = new AnimalRankListResponse().MakeReadOnly();
+    private static readonly string[] _animalRankListResponseFieldNames = new string[] { "item" };
+    private static readonly uint[] _animalRankListResponseFieldTags = new uint[] { 10 };
+    public static AnimalRankListResponse DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override AnimalRankListResponse DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override AnimalRankListResponse ThisMessage {
+      get { return this; }
+    }
+    
+    private pbc::PopsicleList<global::com.bravarex.pmg.proto.client.AnimalRank> item_ = new pbc::PopsicleList<global::com.bravarex.pmg.proto.client.AnimalRank>();
+    public scg::IList<global::com.bravarex.pmg.proto.client.AnimalRank> ItemList {
+      get { return item_; }
+    }
+    public int ItemCount {
+      get { return item_.Count; }
+    }
+    public global::com.bravarex.pmg.proto.client.AnimalRank GetItem(int index) {
+      return item_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _animalRankListResponseFieldNames;
+      if (item_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], item_);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        foreach (global::com.bravarex.pmg.proto.client.AnimalRank element in ItemList) {
+          size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static AnimalRankListResponse ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static AnimalRankListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private AnimalRankListResponse MakeReadOnly() {
+      item_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(AnimalRankListResponse prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<AnimalRankListResponse, Builder> {
+      private bool resultIsReadOnly;
+      private AnimalRankListResponse result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(AnimalRankListResponse cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      private AnimalRankListResponse PrepareBuilder() {
+        if (resultIsReadOnly) {
+          AnimalRankListResponse original = result;
+          result = new AnimalRankListResponse();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override AnimalRankListResponse MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override AnimalRankListResponse DefaultInstanceForType {
+        get { return global::com.bravarex.pmg.proto.client.AnimalRankListResponse.DefaultInstance; }
+      }
+      
+      public override AnimalRankListResponse BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is AnimalRankListResponse) {
+          return MergeFrom((AnimalRankListResponse) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(AnimalRankListResponse other) {
+        if (other == global::com.bravarex.pmg.proto.client.AnimalRankListResponse.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.item_.Count != 0) {
+          result.item_.Add(other.item_);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_animalRankListResponseFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _animalRankListResponseFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.item_, global::com.bravarex.pmg.proto.client.AnimalRank.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.AnimalRank> ItemList {
+        get { return PrepareBuilder().item_; }
+      }
+      public int ItemCount {
+        get { return result.ItemCount; }
+      }
+      public global::com.bravarex.pmg.proto.client.AnimalRank GetItem(int index) {
+        return result.GetItem(index);
+      }
+      public Builder AddItem(global::com.bravarex.pmg.proto.client.AnimalRank value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.item_.Add(value);
+        return this;
+      }
+      public Builder AddRangeItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.AnimalRank> values) {
+        PrepareBuilder();
+        result.item_.Add(values);
+        return this;
+      }
+    }
+    static AnimalRankListResponse() {
+      object.ReferenceEquals(global::com.bravarex.pmg.proto.client.ClientProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#pragma warning restore 1591, 0612, 3021

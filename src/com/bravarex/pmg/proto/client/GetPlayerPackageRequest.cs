@@ -1,0 +1,233 @@
+#pragma warning disable 1591, 0612, 3021
+using pb = global::Google.ProtocolBuffers;
+namespace com.bravarex.pmg.proto.client {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class GetPlayerPackageRequest : pb::GeneratedMessageLite<GetPlayerPackageRequest, GetPlayerPackageRequest.Builder> {
+    private GetPlayerPackageRequest() {}
+    private static readonly GetPlayerPackageRequest defaultInstance = new GetPlayerPackageRequest().MakeReadOnly();
+    private static readonly string[] _getPlayerPackageRequestFieldNames = new string[] { "userId" };
+    private static readonly uint[] _getPlayerPackageRequestFieldTags = new uint[] { 8 };
+    public static GetPlayerPackageRequest DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override GetPlayerPackageRequest DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override GetPlayerPackageRequest ThisMessage {
+      get { return this; }
+    }
+    
+    private bool hasUserId;
+    private int userId_;
+    public bool HasUserId {
+      get { return hasUserId; }
+    }
+    public int UserId {
+      get { return userId_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _getPlayerPackageRequestFieldNames;
+      if (hasUserId) {
+        output.WriteInt32(1, field_names[0], UserId);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasUserId) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, UserId);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static GetPlayerPackageRequest ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static GetPlayerPackageRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private GetPlayerPackageRequest MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(GetPlayerPackageRequest prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<GetPlayerPackageRequest, Builder> {
+      private bool resultIsReadOnly;
+      private GetPlayerPackageRequest result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(GetPlayerPackageRequest cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      private GetPlayerPackageRequest PrepareBuilder() {
+        if (resultIsReadOnly) {
+          GetPlayerPackageRequest original = result;
+          result = new GetPlayerPackageRequest();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override GetPlayerPackageRequest MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override GetPlayerPackageRequest DefaultInstanceForType {
+        get { return global::com.bravarex.pmg.proto.client.GetPlayerPackageRequest.DefaultInstance; }
+      }
+      
+      public override GetPlayerPackageRequest BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is GetPlayerPackageRequest) {
+          return MergeFrom((GetPlayerPackageRequest) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(GetPlayerPackageRequest other) {
+        if (other == global::com.bravarex.pmg.proto.client.GetPlayerPackageRequest.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasUserId) {
+          UserId = other.UserId;
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_getPlayerPackageRequestFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _getPlayerPackageRequestFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasUserId = input.ReadInt32(ref result.userId_);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public int UserId {
+        get { return result.UserId; }
+        set { SetUserId(value); }
+      }
+      public Builder SetUserId(int value) {
+        PrepareBuilder();
+        result.hasUserId = true;
+        result.userId_ = value;
+        return this;
+      }
+    }
+    static GetPlayerPackageRequest() {
+      object.ReferenceEquals(global::com.bravarex.pmg.proto.client.ClientProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#pragma warning restore 1591, 0612, 3021

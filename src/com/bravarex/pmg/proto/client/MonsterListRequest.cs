@@ -1,0 +1,200 @@
+#pragma warning disable 1591, 0612, 3021
+using pb = global::Google.ProtocolBuffers;
+namespace com.bravarex.pmg.proto.client {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class MonsterListRequest : pb::GeneratedMessageLite<MonsterListRequest, MonsterListRequest.Builder> {
+    private MonsterListRequest() {}
+    private static readonly MonsterListRequest defaultInstance = new MonsterListRequest().MakeReadOnly();
+    private static readonly string[] _monsterListRequestFieldNames = new string[] {  };
+    private static readonly uint[] _monsterListRequestFieldTags = new uint[] {  };
+    public static MonsterListRequest DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override MonsterListRequest DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override MonsterListRequest ThisMessage {
+      get { return this; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _monsterListRequestFieldNames;
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static MonsterListRequest ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static MonsterListRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private MonsterListRequest MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(MonsterListRequest prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<MonsterListRequest, Builder> {
+      private bool resultIsReadOnly;
+      private MonsterListRequest result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(MonsterListRequest cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      private MonsterListRequest PrepareBuilder() {
+        if (resultIsReadOnly) {
+          MonsterListRequest original = result;
+          result = new MonsterListRequest();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override MonsterListRequest MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override MonsterListRequest DefaultInstanceForType {
+        get { return global::com.bravarex.pmg.proto.client.MonsterListRequest.DefaultInstance; }
+      }
+      
+      public override MonsterListRequest BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is MonsterListRequest) {
+          return MergeFrom((MonsterListRequest) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(MonsterListRequest other) {
+        if (other == global::com.bravarex.pmg.proto.client.MonsterListRequest.DefaultInstance) return this;
+        PrepareBuilder();
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_monsterListRequestFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _monsterListRequestFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+    }
+    static MonsterListRequest() {
+      object.ReferenceEquals(global::com.bravarex.pmg.proto.client.ClientProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#pragma warning restore 1591, 0612, 3021

@@ -1,0 +1,299 @@
+#pragma warning disable 1591, 0612, 3021
+using pb = global::Google.ProtocolBuffers;
+namespace com.bravarex.pmg.proto.client {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class SysRankListItem : pb::GeneratedMessageLite<SysRankListItem, SysRankListItem.Builder> {
+    private SysRankListItem() {}
+    private static readonly SysRankListItem defaultInstance = new SysRankListItem().MakeReadOnly();
+    private static readonly string[] _sysRankListItemFieldNames = new string[] { "exp", "gold", "level" };
+    private static readonly uint[] _sysRankListItemFieldTags = new uint[] { 16, 24, 8 };
+    public static SysRankListItem DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override SysRankListItem DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override SysRankListItem ThisMessage {
+      get { return this; }
+    }
+    
+    private bool hasLevel;
+    private int level_;
+    public bool HasLevel {
+      get { return hasLevel; }
+    }
+    public int Level {
+      get { return level_; }
+    }
+    
+    private bool hasExp;
+    private int exp_;
+    public bool HasExp {
+      get { return hasExp; }
+    }
+    public int Exp {
+      get { return exp_; }
+    }
+    
+    private bool hasGold;
+    private int gold_;
+    public bool HasGold {
+      get { return hasGold; }
+    }
+    public int Gold {
+      get { return gold_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _sysRankListItemFieldNames;
+      if (hasLevel) {
+        output.WriteInt32(1, field_names[2], Level);
+      }
+      if (hasExp) {
+        output.WriteInt32(2, field_names[0], Exp);
+      }
+      if (hasGold) {
+        output.WriteInt32(3, field_names[1], Gold);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasLevel) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, Level);
+        }
+        if (hasExp) {
+          size += pb::CodedOutputStream.ComputeInt32Size(2, Exp);
+        }
+        if (hasGold) {
+          size += pb::CodedOutputStream.ComputeInt32Size(3, Gold);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static SysRankListItem ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static SysRankListItem ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private SysRankListItem MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(SysRankListItem prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<SysRankListItem, Builder> {
+      private bool resultIsReadOnly;
+      private SysRankListItem result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(SysRankListItem cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      private SysRankListItem PrepareBuilder() {
+        if (resultIsReadOnly) {
+          SysRankListItem original = result;
+          result = new SysRankListItem();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override SysRankListItem MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override SysRankListItem DefaultInstanceForType {
+        get { return global::com.bravarex.pmg.proto.client.SysRankListItem.DefaultInstance; }
+      }
+      
+      public override SysRankListItem BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is SysRankListItem) {
+          return MergeFrom((SysRankListItem) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(SysRankListItem other) {
+        if (other == global::com.bravarex.pmg.proto.client.SysRankListItem.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasLevel) {
+          Level = other.Level;
+        }
+        if (other.HasExp) {
+          Exp = other.Exp;
+        }
+        if (other.HasGold) {
+          Gold = other.Gold;
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_sysRankListItemFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _sysRankListItemFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasLevel = input.ReadInt32(ref result.level_);
+              break;
+            }
+            case 16: {
+              result.hasExp = input.ReadInt32(ref result.exp_);
+              break;
+            }
+            case 24: {
+              result.hasGold = input.ReadInt32(ref result.gold_);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public int Level {
+        get { return result.Level; }
+        set { SetLevel(value); }
+      }
+      public Builder SetLevel(int value) {
+        PrepareBuilder();
+        result.hasLevel = true;
+        result.level_ = value;
+        return this;
+      }
+      
+      public int Exp {
+        get { return result.Exp; }
+        set { SetExp(value); }
+      }
+      public Builder SetExp(int value) {
+        PrepareBuilder();
+        result.hasExp = true;
+        result.exp_ = value;
+        return this;
+      }
+      
+      public int Gold {
+        get { return result.Gold; }
+        set { SetGold(value); }
+      }
+      public Builder SetGold(int value) {
+        PrepareBuilder();
+        result.hasGold = true;
+        result.gold_ = value;
+        return this;
+      }
+    }
+    static SysRankListItem() {
+      object.ReferenceEquals(global::com.bravarex.pmg.proto.client.ClientProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#pragma warning restore 1591, 0612, 3021

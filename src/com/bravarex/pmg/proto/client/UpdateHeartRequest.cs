@@ -1,0 +1,233 @@
+#pragma warning disable 1591, 0612, 3021
+using pb = global::Google.ProtocolBuffers;
+namespace com.bravarex.pmg.proto.client {
+  
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class UpdateHeartRequest : pb::GeneratedMessageLite<UpdateHeartRequest, UpdateHeartRequest.Builder> {
+    private UpdateHeartRequest() {}
+    private static readonly UpdateHeartRequest defaultInstance = new UpdateHeartRequest().MakeReadOnly();
+    private static readonly string[] _updateHeartRequestFieldNames = new string[] { "userId" };
+    private static readonly uint[] _updateHeartRequestFieldTags = new uint[] { 8 };
+    public static UpdateHeartRequest DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override UpdateHeartRequest DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override UpdateHeartRequest ThisMessage {
+      get { return this; }
+    }
+    
+    private bool hasUserId;
+    private int userId_;
+    public bool HasUserId {
+      get { return hasUserId; }
+    }
+    public int UserId {
+      get { return userId_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _updateHeartRequestFieldNames;
+      if (hasUserId) {
+        output.WriteInt32(1, field_names[0], UserId);
+      }
+    }
+    
+    private int memoizedSerializedSize = -1;
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        size = 0;
+        if (hasUserId) {
+          size += pb::CodedOutputStream.ComputeInt32Size(1, UserId);
+        }
+        memoizedSerializedSize = size;
+        return size;
+      }
+    }
+    
+    public static UpdateHeartRequest ParseFrom(pb::ByteString data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(byte[] data) {
+      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(global::System.IO.Stream input) {
+      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(pb::ICodedInputStream input) {
+      return CreateBuilder().MergeFrom(input).BuildParsed();
+    }
+    public static UpdateHeartRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
+    }
+    private UpdateHeartRequest MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(UpdateHeartRequest prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<UpdateHeartRequest, Builder> {
+      private bool resultIsReadOnly;
+      private UpdateHeartRequest result;
+      
+      public Builder() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(UpdateHeartRequest cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      private UpdateHeartRequest PrepareBuilder() {
+        if (resultIsReadOnly) {
+          UpdateHeartRequest original = result;
+          result = new UpdateHeartRequest();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override UpdateHeartRequest MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override UpdateHeartRequest DefaultInstanceForType {
+        get { return global::com.bravarex.pmg.proto.client.UpdateHeartRequest.DefaultInstance; }
+      }
+      
+      public override UpdateHeartRequest BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is UpdateHeartRequest) {
+          return MergeFrom((UpdateHeartRequest) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(UpdateHeartRequest other) {
+        if (other == global::com.bravarex.pmg.proto.client.UpdateHeartRequest.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasUserId) {
+          UserId = other.UserId;
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_updateHeartRequestFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _updateHeartRequestFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasUserId = input.ReadInt32(ref result.userId_);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public int UserId {
+        get { return result.UserId; }
+        set { SetUserId(value); }
+      }
+      public Builder SetUserId(int value) {
+        PrepareBuilder();
+        result.hasUserId = true;
+        result.userId_ = value;
+        return this;
+      }
+    }
+    static UpdateHeartRequest() {
+      object.ReferenceEquals(global::com.bravarex.pmg.proto.client.ClientProtocol.Descriptor, null);
+    }
+  }
+  
+}
+
+#pragma warning restore 1591, 0612, 3021

@@ -1,0 +1,28 @@
+// Stand-in for the Unity engine (UnityEngine): the script attributes.
+using System;
+
+namespace UnityEngine
+{
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class HideInInspector : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Field)]
+	public sealed class SerializeField : Attribute { }
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = true)]
+	public sealed class RequireComponent : Attribute
+	{
+		public Type m_Type0, m_Type1, m_Type2;
+		public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
+		public RequireComponent(Type requiredComponent, Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class AddComponentMenu : Attribute
+	{
+		public AddComponentMenu(string menuName) { }
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ExecuteInEditMode : Attribute { }
+}
