@@ -16,6 +16,8 @@ public partial class GameServer
     // Thrown by a handler to answer the call with an error code instead of a result.
     class RpcError : Exception { public readonly int Code; public RpcError(int code) { Code = code; } }
 
+    // Error codes: 1 unknown or stale token (the game's "twice login"), 6 a request the server refuses (the game only
+    // logs it), 100 a balance too low to pay.
     public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough;
 
     class Card { public int Id, Exp; public JsonNode A; }

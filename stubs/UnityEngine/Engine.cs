@@ -24,6 +24,7 @@ namespace UnityEngine
 		static string pendingLevel;
 		static AsyncOperation pendingOp;
 		static bool inFrame, loadingLevel;
+		static int callDepth;
 		static readonly Dictionary<(Type, string), MethodInfo[]> methodCache = new Dictionary<(Type, string), MethodInfo[]>();
 
 		internal class Invocation { public MonoBehaviour target; public string method; public float due, repeat; }
@@ -47,7 +48,7 @@ namespace UnityEngine
 			objects = new List<GameObject>(); behaviours = new List<MonoBehaviour>();
 			invokes = new List<Invocation>(); coroutines = new List<Coroutine>();
 			destroyQueue = new List<Object>(); timedDestroys = new List<(Object, float)>();
-			pendingLevel = null; pendingOp = null; inFrame = loadingLevel = buildingTemplate = false; QuitRequested = false;
+			pendingLevel = null; pendingOp = null; inFrame = loadingLevel = buildingTemplate = false; callDepth = 0; QuitRequested = false;
 			clock = Stopwatch.StartNew();
 			Time.Reset();
 			Application.Reset();
@@ -134,12 +135,14 @@ namespace UnityEngine
 			object[] args = null;
 			if (ps.Length == 1)
 				args = new[] { withArg && arg != NoArg ? arg : ps[0].ParameterType.IsValueType ? Activator.CreateInstance(ps[0].ParameterType) : null };
+			callDepth++;
 			try
 			{
 				if (m.Invoke(b, args) is IEnumerator e) StartCoroutine(b, e, name);
 			}
 			catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
 			catch (ArgumentException ex) { Debug.LogException(ex); }
+			finally { callDepth--; }
 			return true;
 		}
 
@@ -274,11 +277,12 @@ namespace UnityEngine
 			}
 		}
 
+		// As in Unity a load takes effect at the end of the frame; asked from outside any script (the start, a test) it loads at once.
 		internal static void LoadLevel(string name, AsyncOperation op)
 		{
 			pendingLevel = name;
 			pendingOp = op;
-			if (!inFrame && !loadingLevel) LoadLevelNow();
+			if (!inFrame && !loadingLevel && callDepth == 0) LoadLevelNow();
 		}
 
 		static void LoadLevelNow()
@@ -344,7 +348,7 @@ namespace UnityEngine
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (!f.IsInitOnly && (f.Attributes & FieldAttributes.NotSerialized) == 0 && Copyable(f.FieldType)
+					if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && Copyable(f.FieldType)
 						&& (f.IsPublic || f.IsDefined(typeof(SerializeField), false) || t.Assembly == typeof(Engine).Assembly))
 						yield return f;
 		}

@@ -86,8 +86,9 @@ namespace UnityEngine
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
 			bool received = false;
-			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour m && !m.destroyed) received |= Engine.Call(m, methodName, value, true);
+			if (activeInHierarchy)
+				foreach (Component c in components.ToArray())
+					if (c is MonoBehaviour m && !m.destroyed) received |= Engine.Call(m, methodName, value, true);
 			if (!received && options == SendMessageOptions.RequireReceiver)
 				Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
 		}

@@ -47,8 +47,10 @@ namespace UnityEngine
 		internal static Type FindType(string name)
 		{
 			if (types.TryGetValue(name, out Type found)) return found;
+			Assembly stubs = typeof(Component).Assembly;
 			foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
 			{
+				if (a != stubs && !a.GetReferencedAssemblies().Any(n => n.Name == stubs.GetName().Name)) continue;
 				Type[] all;
 				try { all = a.GetTypes(); } catch (ReflectionTypeLoadException ex) { all = ex.Types.Where(x => x != null).ToArray(); }
 				found = all.FirstOrDefault(x => (x.FullName == name || x.Name == name) && typeof(Component).IsAssignableFrom(x));
@@ -176,7 +178,7 @@ namespace UnityEngine
 			for (Type t = target.GetType(); t != null && t != typeof(object) && t.Assembly != typeof(Engine).Assembly; t = t.BaseType)
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsInitOnly || (f.Attributes & FieldAttributes.NotSerialized) != 0 || f.IsDefined(typeof(HideInInspector), false)) continue;
+					if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsDefined(typeof(HideInInspector), false)) continue;
 					Type ft = f.FieldType;
 					object v = f.GetValue(target);
 					if (chain.Contains(ft)) continue;

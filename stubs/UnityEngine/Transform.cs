@@ -9,7 +9,12 @@ namespace UnityEngine
 		internal Transform _parent;
 		internal readonly List<Transform> children = new List<Transform>();
 		public Vector3 localPosition { get; set; }
-		public Quaternion localRotation { get; set; } = Quaternion.identity;
+		Quaternion _rotation = Quaternion.identity;
+		public Quaternion localRotation
+		{
+			get { return _rotation; }
+			set { _rotation = value.x == 0 && value.y == 0 && value.z == 0 && value.w == 0 ? Quaternion.identity : value; }
+		}
 		public Vector3 localScale { get; set; } = Vector3.one;
 
 		public Vector3 position
