@@ -39,8 +39,8 @@ public class PPanelContainerLogin : PPanelContainerBase
 	{
 		RunPanel (EPanelRunMode.EPRM_OverLayer, "PanelWait", null);
 		PResourceManager.Instance.LoadAnnouncement ("http://www.announcements.example/announcement/" + PLanguageManager.Instance.Language +"_announcement_info.txt");
-		// After 8 seconds the wait panel closes and loading stops, unless OpenAnnouncement cancels
-		// this first.
+		// After 8 seconds the wait panel closes, loading stops and login goes on without
+		// announcements, unless OpenAnnouncement cancels this first.
 		Invoke ("OpenAnnouncementField", 8.0f);
 	}
 	
@@ -48,6 +48,8 @@ public class PPanelContainerLogin : PPanelContainerBase
 	{
 		RunPanel (EPanelRunMode.EPRM_Back, "PanelWait", null);
 		PResourceManager.Instance.StopLoadAnnouncement ();
+		PPanelLogin panel = PPanelContainerBase.Instance.PanelByName ("PanelLogin") as PPanelLogin;
+		panel.Login ();
 	}
 	
 	public void OpenAnnouncement ()
