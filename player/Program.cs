@@ -30,6 +30,7 @@ static class Program
             if (w.Length > last) w[last] = line.Substring(m[last].Index).Trim().Trim('"');
             try { Run(w); }
             catch (Exception e) { Console.WriteLine("error: " + e.Message); }
+            if (Engine.QuitRequested) break;
         }
         return 0;
     }

@@ -12,7 +12,7 @@ namespace Facebook
     public delegate void FacebookDelegate(FBResult result);
     public delegate void InitDelegate();
     public delegate void HideUnityDelegate(bool isUnityShown);
-    public enum HttpMethod { GET, POST, DELETE }
+    public enum HttpMethod { GET, POST }
 }
 
 public class FBResult
@@ -31,7 +31,6 @@ public static class FB
     static Dictionary<string, object> me;
     static long lastId = DateTime.UtcNow.Ticks / 10000000;
 
-    public static bool IsInitialized { get; private set; }
     public static bool IsLoggedIn => me != null;
     public static string UserId => me != null ? (string)me["id"] : "";
     public static string AccessToken { get; private set; } = "";
@@ -39,7 +38,6 @@ public static class FB
 
     public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity = null, string authResponse = null)
     {
-        IsInitialized = true;
         Debug.Log("FB stand-in: initialised");
         if (onInitComplete != null) onInitComplete();
     }

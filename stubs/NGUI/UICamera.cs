@@ -26,8 +26,6 @@ public class UICamera : MonoBehaviour
         }
     }
 
-    public static GameObject hoveredObject => mHover;
-
     public static GameObject selectedObject
     {
         get { return mSelected; }

@@ -19,7 +19,7 @@ public abstract class UIWidget : MonoBehaviour
 
 public class UILabel : UIWidget
 {
-    public enum Effect { None, Shadow, Outline }
+    public enum Effect { None, Outline }
 
     [SerializeField] string mText = "";
     public Effect effectStyle;
@@ -44,7 +44,7 @@ public class UILabel : UIWidget
 
 public class UISprite : UIWidget
 {
-    public enum Type { Simple, Sliced, Tiled, Filled }
+    public enum Type { Simple }
 
     [SerializeField] string mSpriteName;
     public UIAtlas atlas;

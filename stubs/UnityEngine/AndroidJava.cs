@@ -15,11 +15,6 @@ namespace UnityEngine
     {
         internal readonly string className;
 
-        public AndroidJavaObject(string className, params object[] args)
-        {
-            this.className = className;
-            Debug.Log("AndroidJava: new " + className + "(" + Args(args) + ")");
-        }
         internal AndroidJavaObject(string className, bool quiet) { this.className = className; }
 
         public void Call(string methodName, params object[] args) => Invoke(methodName, args);

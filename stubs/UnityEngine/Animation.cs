@@ -82,6 +82,5 @@ namespace UnityEngine
         }
         public void CrossFade(string name) => Play(name, PlayMode.StopSameLayer);
         public void Stop() { foreach (AnimationState s in States) s.playing = false; }
-        public void Stop(string name) { AnimationState s = this[name]; if (s != null) s.playing = false; }
     }
 }

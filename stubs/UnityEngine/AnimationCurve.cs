@@ -6,9 +6,6 @@ namespace UnityEngine
     public struct Keyframe
     {
         public float time, value, inTangent, outTangent;
-        public Keyframe(float time, float value) : this(time, value, 0, 0) { }
-        public Keyframe(float time, float value, float inTangent, float outTangent)
-        { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
 
     [Serializable]
@@ -20,7 +17,6 @@ namespace UnityEngine
             this.keys = (Keyframe[])(keys ?? new Keyframe[0]).Clone();
             Array.Sort(this.keys, (a, b) => a.time.CompareTo(b.time));
         }
-        public int length => keys.Length;
 
         public float Evaluate(float t)
         {

@@ -7,7 +7,6 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public int priority { get; set; } = 128;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         [System.NonSerialized] float start, paused = -1;
         [System.NonSerialized] bool playing;
 

@@ -23,6 +23,5 @@ namespace UnityEngine
 	public class AsyncOperation
 	{
 		public bool isDone { get; internal set; }
-		public float progress { get; internal set; }
 	}
 }

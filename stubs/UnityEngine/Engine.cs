@@ -94,11 +94,6 @@ namespace UnityEngine
 			Input.EndFrame();
 		}
 
-		public static void ApplicationPause(bool paused)
-		{
-			foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed && b.awoken) Call(b, "OnApplicationPause", paused, true);
-		}
-
 		static void Broadcast(string method)
 		{
 			foreach (MonoBehaviour b in behaviours.ToArray())
@@ -301,7 +296,7 @@ namespace UnityEngine
 				CloneTrees(roots, false);
 			}
 			finally { loadingLevel = false; }
-			if (op != null) { op.isDone = true; op.progress = 1; }
+			if (op != null) op.isDone = true;
 		}
 
 		// Instantiate: copies the trees (objects, transforms, components, serialized field values; references into

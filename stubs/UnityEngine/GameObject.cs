@@ -14,7 +14,6 @@ namespace UnityEngine
 		internal bool _active = true, template, dontDestroyOnLoad;
 		string _goName;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			_goName = name ?? "";

@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public struct Touch
     {
-        public int fingerId { get; internal set; }
         public Vector2 position { get; internal set; }
         public TouchPhase phase { get; internal set; }
     }
@@ -22,7 +21,7 @@ namespace UnityEngine
 
         public static void Feed(Vector2 screenPosition, TouchPhase phase)
         {
-            touches.Add(new Touch { fingerId = touches.Count, position = screenPosition, phase = phase });
+            touches.Add(new Touch { position = screenPosition, phase = phase });
         }
 
         // Called by the engine at the end of every frame: drops this frame's touches and runs the work

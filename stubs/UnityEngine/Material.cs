@@ -18,13 +18,11 @@ namespace UnityEngine
 
         T Get<T>(string n) => props.TryGetValue(n, out object v) && v is T t ? t : default;
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
-        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
         public Vector2 mainTextureOffset { get => Get<Vector2>("_MainTex_ST"); set => props["_MainTex_ST"] = value; }
         public Color GetColor(string n) => Get<Color>(n);
         public void SetColor(string n, Color c) => props[n] = c;
         public void SetFloat(string n, float f) => props[n] = f;
         public void SetVector(string n, Vector4 v) => props[n] = v;
-        public Texture GetTexture(string n) => Get<Texture>(n);
         public void SetTexture(string n, Texture t) => props[n] = t;
     }
 }

@@ -12,6 +12,5 @@ namespace UnityEngine
         public static bool operator !=(Color x, Color y) => !(x == y);
         public override bool Equals(object o) => o is Color c && this == c;
         public override int GetHashCode() => r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ a.GetHashCode();
-        public override string ToString() => string.Format(System.Globalization.CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
     }
 }

@@ -60,6 +60,5 @@ namespace UnityEngine
             float n = q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w;
             return n == 0 ? q : new Quaternion(-q.x / n, -q.y / n, -q.z / n, q.w / n);
         }
-        public override string ToString() => "(" + Vector3.F(x) + ", " + Vector3.F(y) + ", " + Vector3.F(z) + ", " + Vector3.F(w) + ")";
     }
 }

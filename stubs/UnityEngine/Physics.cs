@@ -8,15 +8,12 @@ namespace UnityEngine
     {
         public Vector3 origin, direction;
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-        public Vector3 GetPoint(float d) => origin + direction * d;
     }
 
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
-        public Transform transform => collider != null ? collider.transform : null;
     }
 
     public class Collider : Component
@@ -64,7 +61,7 @@ namespace UnityEngine
                 if (g == null || !g.activeInHierarchy) continue;
                 foreach (Collider c in g.GetComponents<Collider>())
                     if (c != null && c.enabled && c.Hit(ray, out float t) && t <= distance)
-                        hits.Add(new RaycastHit { collider = c, point = ray.GetPoint(t), distance = t });
+                        hits.Add(new RaycastHit { collider = c, distance = t });
             }
             return hits.OrderBy(h => h.distance).ToArray();
         }

@@ -9,11 +9,6 @@ namespace UnityEngine
         public Material[] sharedMaterials = new Material[0];
         [System.NonSerialized] bool own;
 
-        public Material sharedMaterial
-        {
-            get => sharedMaterials.Length > 0 ? sharedMaterials[0] : null;
-            set { sharedMaterials = new[] { value }; own = false; }
-        }
         // As in Unity, the first access copies the shared materials for this renderer alone.
         public Material[] materials
         {

@@ -35,7 +35,6 @@ namespace UnityEngine
 		static string Key(string path) { return path.Replace('\\', '/').Trim('/').ToLowerInvariant(); }
 
 		public static Object Load(string path) { return Load(path, typeof(Object)); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 		public static Object Load(string path, Type type)
 		{
 			string key = Key(path);
@@ -61,7 +60,7 @@ namespace UnityEngine
 			return files.Keys.Where(k => k.StartsWith(prefix)).OrderBy(k => k, StringComparer.Ordinal).Select(k => Load(k)).ToArray();
 		}
 
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true, progress = 1 }; }
+		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation { isDone = true }; }
 
 		// Art is not read: an art file, or a path with no file, gives a blank stand-in of its kind, by the requested type,
 		// else by the file's extension or the folder.

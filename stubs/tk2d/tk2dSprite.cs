@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class tk2dBaseSprite : MonoBehaviour
 {
-    public enum Anchor { LowerLeft, LowerCenter, LowerRight, MiddleLeft, MiddleCenter, MiddleRight, UpperLeft, UpperCenter, UpperRight }
+    public enum Anchor { MiddleCenter }
 
     [SerializeField] Color _color = Color.white;
     public string spriteName;
@@ -25,11 +25,7 @@ public class tk2dBaseSprite : MonoBehaviour
 
 public class tk2dSprite : tk2dBaseSprite { }
 
-public class tk2dClippedSprite : tk2dBaseSprite
-{
-    public Vector2 clipBottomLeft = Vector2.zero;
-    public Vector2 clipTopRight = new Vector2(1f, 1f);
-}
+public class tk2dClippedSprite : tk2dBaseSprite { }
 
 public class tk2dTextMesh : MonoBehaviour
 {
@@ -51,7 +47,6 @@ public class tk2dUIProgressBar : MonoBehaviour
         set
         {
             percent = Mathf.Clamp01(value);
-            if (clippedSpriteBar != null) clippedSpriteBar.clipTopRight = new Vector2(percent, 1f);
         }
     }
 }

@@ -5,15 +5,13 @@ using UnityEngine;
 [Serializable]
 public class tk2dSpriteAnimationClip
 {
-    public enum WrapMode { Loop, Once, Single }
+    public enum WrapMode { Loop, Once }
 
     public string name;
     public float fps = 30f;
     // The sprite name shown by each frame.
     public string[] frames = new string[0];
     public WrapMode wrapMode = WrapMode.Loop;
-
-    public float Duration => fps > 0 ? frames.Length / fps : 0f;
 }
 
 public class tk2dSpriteAnimation : MonoBehaviour
@@ -29,18 +27,11 @@ public class tk2dSpriteAnimation : MonoBehaviour
 
 public class tk2dSpriteAnimator : MonoBehaviour
 {
-    public tk2dSpriteAnimation Library;
     public Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip> AnimationCompleted;
 
     [NonSerialized] tk2dSpriteAnimationClip clip;
     [NonSerialized] float time;
     [NonSerialized] bool playing;
-
-    public tk2dSpriteAnimationClip CurrentClip => clip;
-    public bool Playing => playing;
-    public float ClipTimeSeconds => time;
-
-    public bool IsPlaying(tk2dSpriteAnimationClip c) => playing && clip == c;
 
     public void Play(tk2dSpriteAnimationClip c)
     {
