@@ -88,30 +88,6 @@ namespace PConfig {
       }
     }
     
-    public static Config ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static Config ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static Config ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static Config ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static Config ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static Config ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static Config ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static Config ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private Config MakeReadOnly() {
       return this;
     }
@@ -275,13 +251,6 @@ namespace PConfig {
         PrepareBuilder();
         result.hasUserInfo = true;
         result.userInfo_ = value;
-        return this;
-      }
-      public Builder SetUserInfo(global::PConfig.UserInfo.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasUserInfo = true;
-        result.userInfo_ = builderForValue.Build();
         return this;
       }
       public Builder MergeUserInfo(global::PConfig.UserInfo value) {

@@ -88,30 +88,6 @@ namespace PConfig {
       }
     }
     
-    public static GameActionMessage ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GameActionMessage ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private GameActionMessage MakeReadOnly() {
       return this;
     }

@@ -26,12 +26,6 @@ namespace PConfig {
     public scg::IList<global::PConfig.GameActionMessage> GameActionArrayList {
       get { return gameActionArray_; }
     }
-    public int GameActionArrayCount {
-      get { return gameActionArray_.Count; }
-    }
-    public global::PConfig.GameActionMessage GetGameActionArray(int index) {
-      return gameActionArray_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,30 +56,6 @@ namespace PConfig {
       }
     }
     
-    public static GameActionMessageArray ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GameActionMessageArray ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private GameActionMessageArray MakeReadOnly() {
       gameActionArray_.MakeReadOnly();
       return this;
@@ -219,23 +189,6 @@ namespace PConfig {
       
       public pbc::IPopsicleList<global::PConfig.GameActionMessage> GameActionArrayList {
         get { return PrepareBuilder().gameActionArray_; }
-      }
-      public int GameActionArrayCount {
-        get { return result.GameActionArrayCount; }
-      }
-      public global::PConfig.GameActionMessage GetGameActionArray(int index) {
-        return result.GetGameActionArray(index);
-      }
-      public Builder AddGameActionArray(global::PConfig.GameActionMessage value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.gameActionArray_.Add(value);
-        return this;
-      }
-      public Builder AddRangeGameActionArray(scg::IEnumerable<global::PConfig.GameActionMessage> values) {
-        PrepareBuilder();
-        result.gameActionArray_.Add(values);
-        return this;
       }
     }
     static GameActionMessageArray() {

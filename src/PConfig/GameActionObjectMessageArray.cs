@@ -26,12 +26,6 @@ namespace PConfig {
     public scg::IList<global::PConfig.GameActionObject> GameActionObjectArrayList {
       get { return gameActionObjectArray_; }
     }
-    public int GameActionObjectArrayCount {
-      get { return gameActionObjectArray_.Count; }
-    }
-    public global::PConfig.GameActionObject GetGameActionObjectArray(int index) {
-      return gameActionObjectArray_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,30 +56,6 @@ namespace PConfig {
       }
     }
     
-    public static GameActionObjectMessageArray ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GameActionObjectMessageArray ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private GameActionObjectMessageArray MakeReadOnly() {
       gameActionObjectArray_.MakeReadOnly();
       return this;
@@ -219,23 +189,6 @@ namespace PConfig {
       
       public pbc::IPopsicleList<global::PConfig.GameActionObject> GameActionObjectArrayList {
         get { return PrepareBuilder().gameActionObjectArray_; }
-      }
-      public int GameActionObjectArrayCount {
-        get { return result.GameActionObjectArrayCount; }
-      }
-      public global::PConfig.GameActionObject GetGameActionObjectArray(int index) {
-        return result.GetGameActionObjectArray(index);
-      }
-      public Builder AddGameActionObjectArray(global::PConfig.GameActionObject value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.gameActionObjectArray_.Add(value);
-        return this;
-      }
-      public Builder AddRangeGameActionObjectArray(scg::IEnumerable<global::PConfig.GameActionObject> values) {
-        PrepareBuilder();
-        result.gameActionObjectArray_.Add(values);
-        return this;
       }
     }
     static GameActionObjectMessageArray() {

@@ -58,30 +58,6 @@ namespace PConfig {
       }
     }
     
-    public static ServerInfo ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static ServerInfo ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private ServerInfo MakeReadOnly() {
       return this;
     }

@@ -77,30 +77,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static AnimalRank ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static AnimalRank ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private AnimalRank MakeReadOnly() {
       item_.MakeReadOnly();
       return this;
@@ -252,23 +228,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.AnimalRankItem> ItemList {
         get { return PrepareBuilder().item_; }
-      }
-      public int ItemCount {
-        get { return result.ItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.AnimalRankItem GetItem(int index) {
-        return result.GetItem(index);
-      }
-      public Builder AddItem(global::com.bravarex.pmg.proto.client.AnimalRankItem value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.item_.Add(value);
-        return this;
-      }
-      public Builder AddRangeItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.AnimalRankItem> values) {
-        PrepareBuilder();
-        result.item_.Add(values);
-        return this;
       }
     }
     static AnimalRank() {

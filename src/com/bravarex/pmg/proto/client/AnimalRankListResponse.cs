@@ -29,9 +29,6 @@ namespace com.bravarex.pmg.proto.client {
     public int ItemCount {
       get { return item_.Count; }
     }
-    public global::com.bravarex.pmg.proto.client.AnimalRank GetItem(int index) {
-      return item_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,29 +59,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static AnimalRankListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static AnimalRankListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static AnimalRankListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private AnimalRankListResponse MakeReadOnly() {
       item_.MakeReadOnly();
@@ -219,23 +195,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.AnimalRank> ItemList {
         get { return PrepareBuilder().item_; }
-      }
-      public int ItemCount {
-        get { return result.ItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.AnimalRank GetItem(int index) {
-        return result.GetItem(index);
-      }
-      public Builder AddItem(global::com.bravarex.pmg.proto.client.AnimalRank value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.item_.Add(value);
-        return this;
-      }
-      public Builder AddRangeItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.AnimalRank> values) {
-        PrepareBuilder();
-        result.item_.Add(values);
-        return this;
       }
     }
     static AnimalRankListResponse() {

@@ -88,30 +88,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static FriendHero ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static FriendHero ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static FriendHero ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static FriendHero ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static FriendHero ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static FriendHero ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static FriendHero ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static FriendHero ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private FriendHero MakeReadOnly() {
       return this;
     }
@@ -270,13 +246,6 @@ namespace com.bravarex.pmg.proto.client {
         PrepareBuilder();
         result.hasHero = true;
         result.hero_ = value;
-        return this;
-      }
-      public Builder SetHero(global::com.bravarex.pmg.proto.client.PlayerHero.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasHero = true;
-        result.hero_ = builderForValue.Build();
         return this;
       }
       public Builder MergeHero(global::com.bravarex.pmg.proto.client.PlayerHero value) {

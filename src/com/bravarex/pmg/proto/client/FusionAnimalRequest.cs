@@ -53,12 +53,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<int> OthersList {
       get { return pbc::Lists.AsReadOnly(others_); }
     }
-    public int OthersCount {
-      get { return others_.Count; }
-    }
-    public int GetOthers(int index) {
-      return others_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -112,29 +106,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static FusionAnimalRequest ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static FusionAnimalRequest ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static FusionAnimalRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private FusionAnimalRequest MakeReadOnly() {
       others_.MakeReadOnly();
@@ -322,23 +295,9 @@ namespace com.bravarex.pmg.proto.client {
         return this;
       }
       
-      public pbc::IPopsicleList<int> OthersList {
-        get { return PrepareBuilder().others_; }
-      }
-      public int OthersCount {
-        get { return result.OthersCount; }
-      }
-      public int GetOthers(int index) {
-        return result.GetOthers(index);
-      }
       public Builder AddOthers(int value) {
         PrepareBuilder();
         result.others_.Add(value);
-        return this;
-      }
-      public Builder AddRangeOthers(scg::IEnumerable<int> values) {
-        PrepareBuilder();
-        result.others_.Add(values);
         return this;
       }
     }

@@ -67,29 +67,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetAnimalResourceResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetAnimalResourceResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetAnimalResourceResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetAnimalResourceResponse MakeReadOnly() {
       resourceName_.MakeReadOnly();
@@ -224,23 +203,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<string> ResourceNameList {
         get { return PrepareBuilder().resourceName_; }
-      }
-      public int ResourceNameCount {
-        get { return result.ResourceNameCount; }
-      }
-      public string GetResourceName(int index) {
-        return result.GetResourceName(index);
-      }
-      public Builder AddResourceName(string value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.resourceName_.Add(value);
-        return this;
-      }
-      public Builder AddRangeResourceName(scg::IEnumerable<string> values) {
-        PrepareBuilder();
-        result.resourceName_.Add(values);
-        return this;
       }
     }
     static GetAnimalResourceResponse() {

@@ -77,29 +77,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetDiamondShopListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetDiamondShopListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetDiamondShopListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetDiamondShopListResponse MakeReadOnly() {
       shopItem_.MakeReadOnly();
@@ -241,23 +220,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.ShopPriceItem> ShopItemList {
         get { return PrepareBuilder().shopItem_; }
-      }
-      public int ShopItemCount {
-        get { return result.ShopItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.ShopPriceItem GetShopItem(int index) {
-        return result.GetShopItem(index);
-      }
-      public Builder AddShopItem(global::com.bravarex.pmg.proto.client.ShopPriceItem value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.shopItem_.Add(value);
-        return this;
-      }
-      public Builder AddRangeShopItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.ShopPriceItem> values) {
-        PrepareBuilder();
-        result.shopItem_.Add(values);
-        return this;
       }
       
       public int IsShow {

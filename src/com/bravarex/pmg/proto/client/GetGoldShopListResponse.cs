@@ -62,29 +62,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetGoldShopListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetGoldShopListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetGoldShopListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetGoldShopListResponse MakeReadOnly() {
       shopItem_.MakeReadOnly();
@@ -219,23 +198,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.ShopPriceItem> ShopItemList {
         get { return PrepareBuilder().shopItem_; }
-      }
-      public int ShopItemCount {
-        get { return result.ShopItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.ShopPriceItem GetShopItem(int index) {
-        return result.GetShopItem(index);
-      }
-      public Builder AddShopItem(global::com.bravarex.pmg.proto.client.ShopPriceItem value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.shopItem_.Add(value);
-        return this;
-      }
-      public Builder AddRangeShopItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.ShopPriceItem> values) {
-        PrepareBuilder();
-        result.shopItem_.Add(values);
-        return this;
       }
     }
     static GetGoldShopListResponse() {

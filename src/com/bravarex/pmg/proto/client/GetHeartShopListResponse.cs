@@ -26,9 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<global::com.bravarex.pmg.proto.client.ShopPriceItem> ShopItemList {
       get { return shopItem_; }
     }
-    public int ShopItemCount {
-      get { return shopItem_.Count; }
-    }
     public global::com.bravarex.pmg.proto.client.ShopPriceItem GetShopItem(int index) {
       return shopItem_[index];
     }
@@ -62,29 +59,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetHeartShopListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetHeartShopListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetHeartShopListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetHeartShopListResponse MakeReadOnly() {
       shopItem_.MakeReadOnly();
@@ -219,23 +195,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.ShopPriceItem> ShopItemList {
         get { return PrepareBuilder().shopItem_; }
-      }
-      public int ShopItemCount {
-        get { return result.ShopItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.ShopPriceItem GetShopItem(int index) {
-        return result.GetShopItem(index);
-      }
-      public Builder AddShopItem(global::com.bravarex.pmg.proto.client.ShopPriceItem value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.shopItem_.Add(value);
-        return this;
-      }
-      public Builder AddRangeShopItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.ShopPriceItem> values) {
-        PrepareBuilder();
-        result.shopItem_.Add(values);
-        return this;
       }
     }
     static GetHeartShopListResponse() {

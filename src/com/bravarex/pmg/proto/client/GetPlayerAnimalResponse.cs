@@ -65,29 +65,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetPlayerAnimalResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetPlayerAnimalResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetPlayerAnimalResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetPlayerAnimalResponse MakeReadOnly() {
       playerAnimal_.MakeReadOnly();
@@ -222,23 +201,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.PlayerAnimal> PlayerAnimalList {
         get { return PrepareBuilder().playerAnimal_; }
-      }
-      public int PlayerAnimalCount {
-        get { return result.PlayerAnimalCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.PlayerAnimal GetPlayerAnimal(int index) {
-        return result.GetPlayerAnimal(index);
-      }
-      public Builder AddPlayerAnimal(global::com.bravarex.pmg.proto.client.PlayerAnimal value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.playerAnimal_.Add(value);
-        return this;
-      }
-      public Builder AddRangePlayerAnimal(scg::IEnumerable<global::com.bravarex.pmg.proto.client.PlayerAnimal> values) {
-        PrepareBuilder();
-        result.playerAnimal_.Add(values);
-        return this;
       }
     }
     static GetPlayerAnimalResponse() {

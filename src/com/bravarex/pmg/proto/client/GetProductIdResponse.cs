@@ -29,9 +29,6 @@ namespace com.bravarex.pmg.proto.client {
     public int ProductIdsCount {
       get { return productIds_.Count; }
     }
-    public string GetProductIds(int index) {
-      return productIds_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -67,29 +64,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetProductIdResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetProductIdResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetProductIdResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetProductIdResponse MakeReadOnly() {
       productIds_.MakeReadOnly();
@@ -224,23 +200,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<string> ProductIdsList {
         get { return PrepareBuilder().productIds_; }
-      }
-      public int ProductIdsCount {
-        get { return result.ProductIdsCount; }
-      }
-      public string GetProductIds(int index) {
-        return result.GetProductIds(index);
-      }
-      public Builder AddProductIds(string value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.productIds_.Add(value);
-        return this;
-      }
-      public Builder AddRangeProductIds(scg::IEnumerable<string> values) {
-        PrepareBuilder();
-        result.productIds_.Add(values);
-        return this;
       }
     }
     static GetProductIdResponse() {

@@ -29,9 +29,6 @@ namespace com.bravarex.pmg.proto.client {
     public int ShopItemCount {
       get { return shopItem_.Count; }
     }
-    public global::com.bravarex.pmg.proto.client.ShopItem GetShopItem(int index) {
-      return shopItem_[index];
-    }
     
     private bool hasPackageAnimalCount;
     private int packageAnimalCount_;
@@ -77,29 +74,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static GetShopListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static GetShopListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static GetShopListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private GetShopListResponse MakeReadOnly() {
       shopItem_.MakeReadOnly();
@@ -242,21 +218,10 @@ namespace com.bravarex.pmg.proto.client {
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.ShopItem> ShopItemList {
         get { return PrepareBuilder().shopItem_; }
       }
-      public int ShopItemCount {
-        get { return result.ShopItemCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.ShopItem GetShopItem(int index) {
-        return result.GetShopItem(index);
-      }
       public Builder AddShopItem(global::com.bravarex.pmg.proto.client.ShopItem value) {
         pb::ThrowHelper.ThrowIfNull(value, "value");
         PrepareBuilder();
         result.shopItem_.Add(value);
-        return this;
-      }
-      public Builder AddRangeShopItem(scg::IEnumerable<global::com.bravarex.pmg.proto.client.ShopItem> values) {
-        PrepareBuilder();
-        result.shopItem_.Add(values);
         return this;
       }
       

@@ -73,29 +73,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static IngameBuyItemResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static IngameBuyItemResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static IngameBuyItemResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private IngameBuyItemResponse MakeReadOnly() {
       return this;
@@ -248,13 +227,6 @@ namespace com.bravarex.pmg.proto.client {
         PrepareBuilder();
         result.hasBuffItem = true;
         result.buffItem_ = value;
-        return this;
-      }
-      public Builder SetBuffItem(global::com.bravarex.pmg.proto.client.BuffItem.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasBuffItem = true;
-        result.buffItem_ = builderForValue.Build();
         return this;
       }
       public Builder MergeBuffItem(global::com.bravarex.pmg.proto.client.BuffItem value) {

@@ -35,12 +35,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<string> FriendsIDsList {
       get { return pbc::Lists.AsReadOnly(friendsIDs_); }
     }
-    public int FriendsIDsCount {
-      get { return friendsIDs_.Count; }
-    }
-    public string GetFriendsIDs(int index) {
-      return friendsIDs_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -82,29 +76,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static InviteListRequest ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static InviteListRequest ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static InviteListRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private InviteListRequest MakeReadOnly() {
       friendsIDs_.MakeReadOnly();
@@ -257,23 +230,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<string> FriendsIDsList {
         get { return PrepareBuilder().friendsIDs_; }
-      }
-      public int FriendsIDsCount {
-        get { return result.FriendsIDsCount; }
-      }
-      public string GetFriendsIDs(int index) {
-        return result.GetFriendsIDs(index);
-      }
-      public Builder AddFriendsIDs(string value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.friendsIDs_.Add(value);
-        return this;
-      }
-      public Builder AddRangeFriendsIDs(scg::IEnumerable<string> values) {
-        PrepareBuilder();
-        result.friendsIDs_.Add(values);
-        return this;
       }
     }
     static InviteListRequest() {

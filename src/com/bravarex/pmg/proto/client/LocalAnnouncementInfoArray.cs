@@ -26,12 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo> AnnouncementArrayList {
       get { return announcementArray_; }
     }
-    public int AnnouncementArrayCount {
-      get { return announcementArray_.Count; }
-    }
-    public global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo GetAnnouncementArray(int index) {
-      return announcementArray_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,30 +56,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static LocalAnnouncementInfoArray ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static LocalAnnouncementInfoArray ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private LocalAnnouncementInfoArray MakeReadOnly() {
       announcementArray_.MakeReadOnly();
       return this;
@@ -219,23 +189,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo> AnnouncementArrayList {
         get { return PrepareBuilder().announcementArray_; }
-      }
-      public int AnnouncementArrayCount {
-        get { return result.AnnouncementArrayCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo GetAnnouncementArray(int index) {
-        return result.GetAnnouncementArray(index);
-      }
-      public Builder AddAnnouncementArray(global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.announcementArray_.Add(value);
-        return this;
-      }
-      public Builder AddRangeAnnouncementArray(scg::IEnumerable<global::com.bravarex.pmg.proto.client.LocalAnnouncementInfo> values) {
-        PrepareBuilder();
-        result.announcementArray_.Add(values);
-        return this;
       }
     }
     static LocalAnnouncementInfoArray() {

@@ -26,12 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo> EffectSoundArrayList {
       get { return effectSoundArray_; }
     }
-    public int EffectSoundArrayCount {
-      get { return effectSoundArray_.Count; }
-    }
-    public global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo GetEffectSoundArray(int index) {
-      return effectSoundArray_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,30 +56,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static LocalEffectSoundInfoArray ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static LocalEffectSoundInfoArray ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private LocalEffectSoundInfoArray MakeReadOnly() {
       effectSoundArray_.MakeReadOnly();
       return this;
@@ -219,23 +189,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo> EffectSoundArrayList {
         get { return PrepareBuilder().effectSoundArray_; }
-      }
-      public int EffectSoundArrayCount {
-        get { return result.EffectSoundArrayCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo GetEffectSoundArray(int index) {
-        return result.GetEffectSoundArray(index);
-      }
-      public Builder AddEffectSoundArray(global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.effectSoundArray_.Add(value);
-        return this;
-      }
-      public Builder AddRangeEffectSoundArray(scg::IEnumerable<global::com.bravarex.pmg.proto.client.LocalEffectSoundInfo> values) {
-        PrepareBuilder();
-        result.effectSoundArray_.Add(values);
-        return this;
       }
     }
     static LocalEffectSoundInfoArray() {

@@ -26,12 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<global::com.bravarex.pmg.proto.client.LocalMonsterInfo> MonsterArrayList {
       get { return monsterArray_; }
     }
-    public int MonsterArrayCount {
-      get { return monsterArray_.Count; }
-    }
-    public global::com.bravarex.pmg.proto.client.LocalMonsterInfo GetMonsterArray(int index) {
-      return monsterArray_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,30 +56,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static LocalMonsterInfoArray ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static LocalMonsterInfoArray ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private LocalMonsterInfoArray MakeReadOnly() {
       monsterArray_.MakeReadOnly();
       return this;
@@ -219,23 +189,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.LocalMonsterInfo> MonsterArrayList {
         get { return PrepareBuilder().monsterArray_; }
-      }
-      public int MonsterArrayCount {
-        get { return result.MonsterArrayCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.LocalMonsterInfo GetMonsterArray(int index) {
-        return result.GetMonsterArray(index);
-      }
-      public Builder AddMonsterArray(global::com.bravarex.pmg.proto.client.LocalMonsterInfo value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.monsterArray_.Add(value);
-        return this;
-      }
-      public Builder AddRangeMonsterArray(scg::IEnumerable<global::com.bravarex.pmg.proto.client.LocalMonsterInfo> values) {
-        PrepareBuilder();
-        result.monsterArray_.Add(values);
-        return this;
       }
     }
     static LocalMonsterInfoArray() {

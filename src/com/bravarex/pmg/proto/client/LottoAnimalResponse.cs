@@ -95,29 +95,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static LottoAnimalResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static LottoAnimalResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static LottoAnimalResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private LottoAnimalResponse MakeReadOnly() {
       lottoAnimals_.MakeReadOnly();
@@ -288,23 +267,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.Animal> LottoAnimalsList {
         get { return PrepareBuilder().lottoAnimals_; }
-      }
-      public int LottoAnimalsCount {
-        get { return result.LottoAnimalsCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.Animal GetLottoAnimals(int index) {
-        return result.GetLottoAnimals(index);
-      }
-      public Builder AddLottoAnimals(global::com.bravarex.pmg.proto.client.Animal value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.lottoAnimals_.Add(value);
-        return this;
-      }
-      public Builder AddRangeLottoAnimals(scg::IEnumerable<global::com.bravarex.pmg.proto.client.Animal> values) {
-        PrepareBuilder();
-        result.lottoAnimals_.Add(values);
-        return this;
       }
     }
     static LottoAnimalResponse() {

@@ -73,29 +73,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static LottoItemResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static LottoItemResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static LottoItemResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private LottoItemResponse MakeReadOnly() {
       return this;
@@ -259,13 +238,6 @@ namespace com.bravarex.pmg.proto.client {
         PrepareBuilder();
         result.hasPriceItem = true;
         result.priceItem_ = value;
-        return this;
-      }
-      public Builder SetPriceItem(global::com.bravarex.pmg.proto.client.ShopPriceItem.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasPriceItem = true;
-        result.priceItem_ = builderForValue.Build();
         return this;
       }
       public Builder MergePriceItem(global::com.bravarex.pmg.proto.client.ShopPriceItem value) {

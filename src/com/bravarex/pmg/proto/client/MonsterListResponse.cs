@@ -26,12 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<global::com.bravarex.pmg.proto.client.Monster> MonsterList {
       get { return monster_; }
     }
-    public int MonsterCount {
-      get { return monster_.Count; }
-    }
-    public global::com.bravarex.pmg.proto.client.Monster GetMonster(int index) {
-      return monster_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -65,29 +59,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static MonsterListResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static MonsterListResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static MonsterListResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private MonsterListResponse MakeReadOnly() {
       monster_.MakeReadOnly();
@@ -222,23 +195,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.Monster> MonsterList {
         get { return PrepareBuilder().monster_; }
-      }
-      public int MonsterCount {
-        get { return result.MonsterCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.Monster GetMonster(int index) {
-        return result.GetMonster(index);
-      }
-      public Builder AddMonster(global::com.bravarex.pmg.proto.client.Monster value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.monster_.Add(value);
-        return this;
-      }
-      public Builder AddRangeMonster(scg::IEnumerable<global::com.bravarex.pmg.proto.client.Monster> values) {
-        PrepareBuilder();
-        result.monster_.Add(values);
-        return this;
       }
     }
     static MonsterListResponse() {

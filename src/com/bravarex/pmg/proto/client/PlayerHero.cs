@@ -88,30 +88,6 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static PlayerHero ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(byte[] data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static PlayerHero ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
     private PlayerHero MakeReadOnly() {
       return this;
     }
@@ -293,13 +269,6 @@ namespace com.bravarex.pmg.proto.client {
         PrepareBuilder();
         result.hasSkill = true;
         result.skill_ = value;
-        return this;
-      }
-      public Builder SetSkill(global::com.bravarex.pmg.proto.client.Skill.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasSkill = true;
-        result.skill_ = builderForValue.Build();
         return this;
       }
       public Builder MergeSkill(global::com.bravarex.pmg.proto.client.Skill value) {

@@ -26,12 +26,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<int> FriendIdList {
       get { return pbc::Lists.AsReadOnly(friendId_); }
     }
-    public int FriendIdCount {
-      get { return friendId_.Count; }
-    }
-    public int GetFriendId(int index) {
-      return friendId_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -67,29 +61,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static RankUpRequest ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static RankUpRequest ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static RankUpRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private RankUpRequest MakeReadOnly() {
       friendId_.MakeReadOnly();
@@ -223,23 +196,9 @@ namespace com.bravarex.pmg.proto.client {
       }
       
       
-      public pbc::IPopsicleList<int> FriendIdList {
-        get { return PrepareBuilder().friendId_; }
-      }
-      public int FriendIdCount {
-        get { return result.FriendIdCount; }
-      }
-      public int GetFriendId(int index) {
-        return result.GetFriendId(index);
-      }
       public Builder AddFriendId(int value) {
         PrepareBuilder();
         result.friendId_.Add(value);
-        return this;
-      }
-      public Builder AddRangeFriendId(scg::IEnumerable<int> values) {
-        PrepareBuilder();
-        result.friendId_.Add(values);
         return this;
       }
     }

@@ -35,12 +35,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<int> PlayerAnimalIdsList {
       get { return pbc::Lists.AsReadOnly(playerAnimalIds_); }
     }
-    public int PlayerAnimalIdsCount {
-      get { return playerAnimalIds_.Count; }
-    }
-    public int GetPlayerAnimalIds(int index) {
-      return playerAnimalIds_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -82,29 +76,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static RecycleAnimalRequest ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static RecycleAnimalRequest ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static RecycleAnimalRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private RecycleAnimalRequest MakeReadOnly() {
       playerAnimalIds_.MakeReadOnly();
@@ -256,23 +229,9 @@ namespace com.bravarex.pmg.proto.client {
         return this;
       }
       
-      public pbc::IPopsicleList<int> PlayerAnimalIdsList {
-        get { return PrepareBuilder().playerAnimalIds_; }
-      }
-      public int PlayerAnimalIdsCount {
-        get { return result.PlayerAnimalIdsCount; }
-      }
-      public int GetPlayerAnimalIds(int index) {
-        return result.GetPlayerAnimalIds(index);
-      }
       public Builder AddPlayerAnimalIds(int value) {
         PrepareBuilder();
         result.playerAnimalIds_.Add(value);
-        return this;
-      }
-      public Builder AddRangePlayerAnimalIds(scg::IEnumerable<int> values) {
-        PrepareBuilder();
-        result.playerAnimalIds_.Add(values);
         return this;
       }
     }

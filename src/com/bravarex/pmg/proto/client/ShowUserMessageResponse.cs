@@ -29,9 +29,6 @@ namespace com.bravarex.pmg.proto.client {
     public int MessagesCount {
       get { return messages_.Count; }
     }
-    public global::com.bravarex.pmg.proto.client.UserMessage GetMessages(int index) {
-      return messages_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -62,29 +59,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static ShowUserMessageResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static ShowUserMessageResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static ShowUserMessageResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private ShowUserMessageResponse MakeReadOnly() {
       messages_.MakeReadOnly();
@@ -219,23 +195,6 @@ namespace com.bravarex.pmg.proto.client {
       
       public pbc::IPopsicleList<global::com.bravarex.pmg.proto.client.UserMessage> MessagesList {
         get { return PrepareBuilder().messages_; }
-      }
-      public int MessagesCount {
-        get { return result.MessagesCount; }
-      }
-      public global::com.bravarex.pmg.proto.client.UserMessage GetMessages(int index) {
-        return result.GetMessages(index);
-      }
-      public Builder AddMessages(global::com.bravarex.pmg.proto.client.UserMessage value) {
-        pb::ThrowHelper.ThrowIfNull(value, "value");
-        PrepareBuilder();
-        result.messages_.Add(value);
-        return this;
-      }
-      public Builder AddRangeMessages(scg::IEnumerable<global::com.bravarex.pmg.proto.client.UserMessage> values) {
-        PrepareBuilder();
-        result.messages_.Add(values);
-        return this;
       }
     }
     static ShowUserMessageResponse() {

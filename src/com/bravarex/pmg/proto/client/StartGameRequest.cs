@@ -35,12 +35,6 @@ namespace com.bravarex.pmg.proto.client {
     public scg::IList<int> ItemIdList {
       get { return pbc::Lists.AsReadOnly(itemId_); }
     }
-    public int ItemIdCount {
-      get { return itemId_.Count; }
-    }
-    public int GetItemId(int index) {
-      return itemId_[index];
-    }
     
     public override bool IsInitialized {
       get {
@@ -82,29 +76,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static StartGameRequest ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static StartGameRequest ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static StartGameRequest ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private StartGameRequest MakeReadOnly() {
       itemId_.MakeReadOnly();
@@ -256,23 +229,9 @@ namespace com.bravarex.pmg.proto.client {
         return this;
       }
       
-      public pbc::IPopsicleList<int> ItemIdList {
-        get { return PrepareBuilder().itemId_; }
-      }
-      public int ItemIdCount {
-        get { return result.ItemIdCount; }
-      }
-      public int GetItemId(int index) {
-        return result.GetItemId(index);
-      }
       public Builder AddItemId(int value) {
         PrepareBuilder();
         result.itemId_.Add(value);
-        return this;
-      }
-      public Builder AddRangeItemId(scg::IEnumerable<int> values) {
-        PrepareBuilder();
-        result.itemId_.Add(values);
         return this;
       }
     }

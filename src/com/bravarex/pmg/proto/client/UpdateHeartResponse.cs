@@ -58,29 +58,8 @@ namespace com.bravarex.pmg.proto.client {
       }
     }
     
-    public static UpdateHeartResponse ParseFrom(pb::ByteString data) {
-      return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(pb::ByteString data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
     public static UpdateHeartResponse ParseFrom(byte[] data) {
       return ((Builder) CreateBuilder().MergeFrom(data)).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(byte[] data, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(data, extensionRegistry).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(global::System.IO.Stream input) {
-      return ((Builder) CreateBuilder().MergeFrom(input)).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(global::System.IO.Stream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(pb::ICodedInputStream input) {
-      return CreateBuilder().MergeFrom(input).BuildParsed();
-    }
-    public static UpdateHeartResponse ParseFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
-      return CreateBuilder().MergeFrom(input, extensionRegistry).BuildParsed();
     }
     private UpdateHeartResponse MakeReadOnly() {
       return this;
@@ -226,13 +205,6 @@ namespace com.bravarex.pmg.proto.client {
         PrepareBuilder();
         result.hasHeart = true;
         result.heart_ = value;
-        return this;
-      }
-      public Builder SetHeart(global::com.bravarex.pmg.proto.client.HeartClass.Builder builderForValue) {
-        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-        PrepareBuilder();
-        result.hasHeart = true;
-        result.heart_ = builderForValue.Build();
         return this;
       }
       public Builder MergeHeart(global::com.bravarex.pmg.proto.client.HeartClass value) {
