@@ -57,6 +57,16 @@ public sealed class GameRun : IDisposable
         return true;
     }
 
+    // J02 then J01 as the player does them: close the announcements, sign in with Facebook, wait for the lobby.
+    public static void LogIn()
+    {
+        Assert.True(RunUntil(() => Active("PanelAnnouncement"), 5));
+        Send("PanelAnnouncement", "ButtonClose");
+        Assert.True(RunUntil(() => Active("login_btn"), 3));
+        Send("PanelLogin", "ButtonFaceBookLogin");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
+    }
+
     public static bool Active(string path) => GameObject.Find(path) != null;
     public static string Text(string path) => GameObject.Find(path)?.GetComponent<UILabel>().text;
     public static void Send(string path, string method, string arg = null)

@@ -12,16 +12,6 @@ public class LoginJobTests
 {
     static readonly Regex SavedUser = new Regex("userInfo \\{\\s*id: (\\d+)\\s*token: \"(\\w+)\"");
 
-    // J02 then J01 as the player does them: close the announcements, sign in with Facebook, wait for the lobby.
-    static void LogIn()
-    {
-        Assert.True(RunUntil(() => Active("PanelAnnouncement"), 5));
-        Send("PanelAnnouncement", "ButtonClose");
-        Assert.True(RunUntil(() => Active("login_btn"), 3));
-        Send("PanelLogin", "ButtonFaceBookLogin");
-        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
-    }
-
     [Fact]
     public void J01_FacebookLoginOpensTheLobbyWithThePlayersBalancesAndFindsThePlayerAgainNextRun()
     {
