@@ -86,6 +86,8 @@ static class Program
         if (label != null) text += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponent<UISprite>();
         if (sprite != null) text += " sprite=" + sprite.spriteName;
+        UITexture texture = go.GetComponent<UITexture>();
+        if (texture != null) text += " texture=" + (texture.mainTexture != null ? texture.mainTexture.name + " " + texture.mainTexture.width + "x" + texture.mainTexture.height : "none");
         Console.WriteLine(text);
         foreach (Transform child in go.transform) Print(child.gameObject, depth + 1);
     }

@@ -16,6 +16,10 @@ public class PPanelContainerTest : PPanelContainerBase {
 		void Start ()
 		{
 				base.Start ();
+				foreach (PPanelBase panel in _panelParent.GetComponentsInChildren<PPanelBase> (true)) {
+						RegisterPanelBase (panel, panel.transform.localPosition, this);
+				}
+				RunPanel (EPanelRunMode.EPRM_OverLayer, "PanelMain", null);
 		}
 
 }

@@ -172,7 +172,7 @@ public partial class GameServer
         }
     }
 
-    // A small HTTP GET responder for the files under www/ (announcements, activity images).
+    // A small HTTP GET responder for the files under www/ (announcements, activity images, the Test scene's images).
     void ServeHttp(NetworkStream stream)
     {
         StreamReader reader = new StreamReader(stream, Encoding.ASCII);
