@@ -59,7 +59,8 @@ public partial class GameServer
         www = Path.GetDirectoryName(Path.GetDirectoryName(Find("www/announcement/en_announcement_info.txt", "stubs/GameServer/www/announcement/en_announcement_info.txt")));
         handlers = Handlers();
         JsonArray users = JsonNode.Parse(File.ReadAllText(Find("test_users.json", "stubs/Facebook/test_users.json")))["users"].AsArray();
-        for (int i = 0; i < users.Count; i++)
+        // The test users with a testPlayers entry already play; the others are new to the server.
+        for (int i = 0; i < users.Count && i < cat["testPlayers"]["level"].AsArray().Count; i++)
             SeedTestPlayer(NewPlayer((string)users[i]["id"], (string)users[i]["name"]), i);
         foreach (Player p in players.Values)
             SeedMail(p);
