@@ -56,7 +56,7 @@ public class TestSceneJobTests
 
         Send("PanelTest", "ButtonLogin");
         Send("PanelTest", "ButtonFriend");
-        Assert.Equal(new[] { "Ben Carter+100002", "Clara Diaz+100003", "David Evans+100004", "Emma Fischer+100005" }, popup.items);
+        Assert.Equal(new[] { "Ben Carter+100002", "Clara Diaz+100003", "David Evans+100004", "Emma Fischer+100005", "Finn Gray+100006" }, popup.items);
         Assert.Contains("100001 posted 100001_", Logged(() => Send("PanelTest", "ButtonFeed")));
         GameObject.Find("PanelTest/_popupList").SendMessage("OnItemClick", "Clara Diaz+100003");
         Assert.Contains("100001 posted 100003_", Logged(() => Send("PanelTest", "ButtonFeed")));
