@@ -1,0 +1,49 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+public class ProfileAndSettingsJobTests
+{
+    // The leaderboard rows are added in the lobby panel's Start.
+    static GameObject Row(string player)
+    {
+        PRankingPanelItem row = null;
+        Assert.True(RunUntil(() => (row = Items<PRankingPanelItem>("PanelLobbyMain").FirstOrDefault(r => r.playerName.text == player)) != null, 2));
+        return row.gameObject;
+    }
+    static string Sprite(string path) => GameObject.Find(path).GetComponent<UISprite>().spriteName;
+    static T[] Items<T>(string panel) where T : Component => GameObject.Find(panel).GetComponentsInChildren<T>();
+
+    [Fact]
+    public void J13_RowOpensThatPlayersProfileAndOwnProfileListsBossesUpToTheLastMonsterEachOpeningMonsterInfo()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Row("David Evans").SendMessage("ButtonClickEvent");
+        Assert.True(RunUntil(() => Active("PanelProfile"), 2));
+        Assert.Equal(new[] { "David Evans", "90000" }, new[] { Text("PanelProfile/playerName"), Text("PanelProfile/bestScore") });
+        Assert.Equal(new[] { "00102", "00703", "common_lv_03" }, new[] { "bestHero", "lastMonster", "heroLevel" }.Select(n => Sprite("PanelProfile/" + n)));
+        Assert.False(Active("PanelProfile/callMonsterList"));
+        Send("PanelProfile", "ButtonOK");
+
+        Row("Anna Berg").SendMessage("ButtonClickEvent");
+        Assert.True(RunUntil(() => Text("PanelProfile/playerName") == "Anna Berg", 2));
+        Assert.Equal("00702", Sprite("PanelProfile/lastMonster"));
+        Send("PanelProfile", "ButtonCallMonterList");
+        Assert.True(RunUntil(() => Active("PanelMonsterList"), 2));
+        PPanelMonsterListItem[] cells = Items<PPanelMonsterListItem>("PanelMonsterList/grid");
+        Assert.Equal(9, cells.Length);
+        Assert.Equal(new[] { true, true, false, false }, cells.Take(4).Select(c => c._spriteMonster.gameObject.activeSelf));
+        Assert.Equal("00903", cells[1]._spriteMonster.GetComponent<UISprite>().spriteName);
+
+        cells[1].SendMessage("ButtonCallMonsterInfo");
+        Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 2));
+        Assert.Equal("Stone Golem", Text("PanelMonsterInfo/_labelName"));
+        Assert.False(Active("PanelMonsterInfo/_buttonShare") || Active("PanelMonsterInfo/_numberGold"));
+        Send("PanelMonsterInfo", "MiddleButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelMonsterInfo"), 2));
+        cells[2].SendMessage("ButtonCallMonsterInfo");
+        Assert.False(RunUntil(() => Active("PanelMonsterInfo"), 0.5));
+    }
+}
