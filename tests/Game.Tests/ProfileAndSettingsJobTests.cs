@@ -46,4 +46,26 @@ public class ProfileAndSettingsJobTests
         cells[2].SendMessage("ButtonCallMonsterInfo");
         Assert.False(RunUntil(() => Active("PanelMonsterInfo"), 0.5));
     }
+
+    [Fact]
+    public void J14_ActivityMonstersListEveryTenthStageMonsterEachOpeningHeroInfoWithoutLevel()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Send("PanelLobbyMain", "ButtonOpenActivityMonster");
+        Assert.True(RunUntil(() => Active("PanelActivityMonster"), 2));
+        PActivityMonsterItem[] cells = Items<PActivityMonsterItem>("PanelActivityMonster/grid");
+        Assert.Equal(new[] { "Slot 10", "Slot 20", "Slot 30" }, cells.Select(c => c._labelSpace.text));
+        Assert.All(cells, c => Assert.Equal("King Slime", c._labelName.text));
+
+        cells[1].SendMessage("ButtonCallMonsterInfo");
+        Assert.True(RunUntil(() => Active("PanelHeroInfo"), 2));
+        Assert.Equal(new[] { "King Slime", "261" }, new[] { Text("PanelHeroInfo/_labelName"), Text("PanelHeroInfo/_labelPower") });
+        Assert.Equal("common_lv_03", Sprite("PanelHeroInfo/spriteLevelIcon"));
+        Assert.False(Active("PanelHeroInfo/_labelLevel") || Active("PanelHeroInfo/_labelLv"));
+        Send("PanelHeroInfo", "MiddleButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelHeroInfo") && Active("PanelActivityMonster"), 2));
+        Send("PanelActivityMonster", "ButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelActivityMonster"), 2));
+    }
 }
