@@ -68,4 +68,34 @@ public class ProfileAndSettingsJobTests
         Send("PanelActivityMonster", "ButtonClose");
         Assert.True(RunUntil(() => !Active("PanelActivityMonster"), 2));
     }
+
+    [Fact]
+    public void J26_SettingsSwitchSoundMusicAndPushAndTheSoundAndMusicChoicesHoldOnTheNextStart()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Send("PanelLobbyMain", "ButtonGameSet");
+        Assert.True(RunUntil(() => Active("PanelSet"), 2));
+        Assert.Equal("1.0", Text("PanelSet/ver"));
+        Assert.All(new[] { "sound", "bgm", "fb" }, n => Assert.Equal("hk_option_bgm_on", Sprite("PanelSet/" + n)));
+        Assert.Equal(1f, GameObject.Find("BGM_lobby").GetComponent<AudioSource>().volume);
+
+        Send("PanelSet", "ButtonSound");
+        Send("PanelSet", "ButtonBGM");
+        Send("PanelSet", "ButtonFaceBookInfo");
+        Assert.All(new[] { "sound", "bgm", "fb" }, n => Assert.Equal("hk_option_bgm_off", Sprite("PanelSet/" + n)));
+        Assert.Equal(0f, GameObject.Find("BGM_lobby").GetComponent<AudioSource>().volume);
+        Assert.Equal(0, Globals.instanse.facebookSwith);
+        Send("PanelSet", "ButtonClosePanel");
+        Assert.True(RunUntil(() => !Active("PanelSet"), 2));
+
+        run.Boot();
+        LogIn();
+        Assert.Equal(0f, GameObject.Find("BGM_lobby").GetComponent<AudioSource>().volume);
+        Send("PanelLobbyMain", "ButtonGameSet");
+        Assert.True(RunUntil(() => Active("PanelSet"), 2));
+        Assert.Equal(new[] { "hk_option_bgm_off", "hk_option_bgm_off" }, new[] { Sprite("PanelSet/sound"), Sprite("PanelSet/bgm") });
+        Send("PanelSet", "ButtonBGM");
+        Assert.Equal(1f, GameObject.Find("BGM_lobby").GetComponent<AudioSource>().volume);
+    }
 }
