@@ -70,14 +70,20 @@ static class Program
         }
     }
 
-    // "<path>#<n>" is the n-th (from 1) active object of that name under the same parent: the rows of a list share one name.
+    // "<path>#<n>[/<path>]": the n-th (from 1) active object of that name under the same parent (the rows of a list share
+    // one name), then the path below it.
     static GameObject Find(string name)
     {
-        int hash = name.LastIndexOf('#');
+        int hash = name.IndexOf('#');
         GameObject go = GameObject.Find(hash < 0 ? name : name.Substring(0, hash));
-        if (go != null && hash >= 0 && go.transform.parent != null)
-            go = go.transform.parent.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name == go.name)
-                .ElementAtOrDefault(int.Parse(name.Substring(hash + 1)) - 1);
+        if (go != null && hash >= 0)
+        {
+            string[] rest = name.Substring(hash + 1).Split('/', 2);
+            go = go.transform.parent == null ? null : go.transform.parent.Cast<Transform>().Select(t => t.gameObject)
+                .Where(g => g.activeInHierarchy && g.name == go.name).ElementAtOrDefault(int.Parse(rest[0]) - 1);
+            Transform below = go != null && rest.Length > 1 ? go.transform.Find(rest[1]) : null;
+            if (rest.Length > 1) go = below != null && below.gameObject.activeInHierarchy ? below.gameObject : null;
+        }
         if (go == null) throw new ArgumentException("no active object " + name);
         return go;
     }

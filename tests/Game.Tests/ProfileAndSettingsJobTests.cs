@@ -98,4 +98,42 @@ public class ProfileAndSettingsJobTests
         Send("PanelSet", "ButtonBGM");
         Assert.Equal(1f, GameObject.Find("BGM_lobby").GetComponent<AudioSource>().volume);
     }
+
+    // Settings, then the language list, then the i-th language; waits for the lobby to come back through Loading.
+    static void ChooseLanguage(int i)
+    {
+        Send("PanelLobbyMain", "ButtonGameSet");
+        Assert.True(RunUntil(() => Active("PanelSet"), 2));
+        Send("PanelSet", "ButtonLanguage");
+        Assert.True(RunUntil(() => Active("PanelLanguage"), 2));
+        PLanguageItem[] items = Items<PLanguageItem>("PanelLanguage/grid");
+        Assert.Equal(new[] { "Chinese (Hong Kong)", "English" }, items.Select(item => item.text.text));
+        GameObject lobby = GameObject.Find("PanelLobbyMain");
+        items[i].gameObject.SendMessage("ButtonLanguage", items[i].transform.Find("Button").gameObject);
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loading", 2));
+        Assert.True(RunUntil(() => lobby == null && Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 5));
+    }
+
+    [Fact]
+    public void J27_ChoosingHkStoresItAndReloadsTableAndFontThroughLoadingAndChoosingItAgainKeepsIt()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Assert.Equal("en_font", PLanguageManager.languageFont.name);
+        Assert.DoesNotMatch("language", run.Config);
+
+        ChooseLanguage(0);
+        Assert.Matches("language: \"hk\"", run.Config);
+        Assert.Equal("hk", PLanguageManager.Instance.Language);
+        Assert.Equal("hk_font", PLanguageManager.languageFont.name);
+        Assert.Equal("Slot 10", PLanguageManager.TextByKeyAndValue(120, 10));
+
+        ChooseLanguage(0);
+        Assert.Matches("language: \"hk\"", run.Config);
+        Assert.Equal("hk_font", PLanguageManager.languageFont.name);
+
+        ChooseLanguage(1);
+        Assert.Matches("language: \"en\"", run.Config);
+        Assert.Equal("en_font", PLanguageManager.languageFont.name);
+    }
 }
