@@ -136,4 +136,26 @@ public class ProfileAndSettingsJobTests
         Assert.Matches("language: \"en\"", run.Config);
         Assert.Equal("en_font", PLanguageManager.languageFont.name);
     }
+
+    [Fact]
+    public void J28_SkillHelpFromTheBoosterPanelListsTheActiveThenThePassiveSkillsOfTheSkillPropTable()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
+        Send("PanelSelectItem", "ButtonSkill");
+        Assert.True(RunUntil(() => Items<PPanelSkillItem>("PanelSkillDescribe/grid").Length > 0, 2));
+        PPanelSkillItem[] rows = Items<PPanelSkillItem>("PanelSkillDescribe/grid");
+        Assert.Equal(new[] { "Active skills", "skill_2", "skill_4", "skill_6", "skill_9", "Passive skills", "monsterskill_0", "monsterskill_2" },
+            rows.Select(r => string.IsNullOrEmpty(r.skillIcon.spriteName) ? r.skillDescribe.text : r.skillIcon.spriteName));
+        Assert.Equal("Stone: the monster turns jewels to stone.", rows[7].skillDescribe.text);
+        Assert.Equal(new[] { 0f, -90f, -210f, -330f, -450f, -570f, -660f, -780f }, rows.Select(r => r.transform.localPosition.y));
+
+        Send("PanelSkillDescribe", "ButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelSkillDescribe") && Active("PanelSelectItem"), 2));
+        Send("PanelSelectItem", "ButtonSkill");
+        Assert.True(RunUntil(() => Active("PanelSkillDescribe/grid/SkillDescribeTab(Clone)"), 2));
+        Assert.Equal(8, Items<PPanelSkillItem>("PanelSkillDescribe/grid").Length);
+    }
 }
