@@ -40,11 +40,38 @@ public class ProfileAndSettingsJobTests
         cells[1].SendMessage("ButtonCallMonsterInfo");
         Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 2));
         Assert.Equal("Stone Golem", Text("PanelMonsterInfo/_labelName"));
-        Assert.False(Active("PanelMonsterInfo/_buttonShare") || Active("PanelMonsterInfo/_numberGold"));
-        Send("PanelMonsterInfo", "MiddleButtonClose");
-        Assert.True(RunUntil(() => !Active("PanelMonsterInfo"), 2));
-        cells[2].SendMessage("ButtonCallMonsterInfo");
-        Assert.False(RunUntil(() => Active("PanelMonsterInfo"), 0.5));
+    }
+
+    [Fact]
+    public void MonsterListOpensOnlyFromOwnProfileUnlocksBossesBeforeTheLastMonsterAndItsInfoGrantsNoReward()
+    {
+        System.Environment.SetEnvironmentVariable("FB_TEST_USER", "100004");
+        try
+        {
+            using GameRun run = new GameRun(new GameServer());
+            LogIn();
+            Row("Anna Berg").SendMessage("ButtonClickEvent");
+            Assert.True(RunUntil(() => Active("PanelProfile"), 2));
+            Send("PanelProfile", "ButtonCallMonterList");
+            Assert.False(RunUntil(() => Active("PanelMonsterList"), 0.5));
+            Send("PanelProfile", "ButtonOK");
+
+            Row("David Evans").SendMessage("ButtonClickEvent");
+            Assert.True(RunUntil(() => Text("PanelProfile/playerName") == "David Evans" && Active("PanelProfile/callMonsterList"), 2));
+            Send("PanelProfile", "ButtonCallMonterList");
+            Assert.True(RunUntil(() => Active("PanelMonsterList"), 2));
+            PPanelMonsterListItem[] cells = Items<PPanelMonsterListItem>("PanelMonsterList/grid");
+            string gold = Text("PanelRmbShop/Gold/Number");
+            cells[5].SendMessage("ButtonCallMonsterInfo");
+            Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 2));
+            Assert.False(Active("PanelMonsterInfo/_buttonclose") || Active("PanelMonsterInfo/_buttonShare") || Active("PanelMonsterInfo/_numberGold"));
+            Send("PanelMonsterInfo", "MiddleButtonClose");
+            Assert.True(RunUntil(() => !Active("PanelMonsterInfo"), 2));
+            Assert.Equal(gold, Text("PanelRmbShop/Gold/Number"));
+            cells[6].SendMessage("ButtonCallMonsterInfo");
+            Assert.False(RunUntil(() => Active("PanelMonsterInfo"), 0.5));
+        }
+        finally { System.Environment.SetEnvironmentVariable("FB_TEST_USER", null); }
     }
 
     [Fact]
