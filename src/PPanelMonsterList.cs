@@ -43,7 +43,7 @@ public class PPanelMonsterList : PPanelBase {
 			for(int i=0;i<PResourceManager.Instance._monsterList.Count;i++)
 			{
 				int temp=i+1;
-				// E.g. i=2,5,8,12 give temp 3,6,9,13, so only the first three are listed.
+				// E.g. i=2,5,8,12 give temp 3,6,9,13, all listed; i=9 gives temp 10, not listed.
 				if(temp%10==3 || temp%10==6 || temp%10==9)
 				{
 				   listData.Add(PResourceManager.Instance._monsterList[i]);
