@@ -81,7 +81,7 @@ static class Program
         if (!go.activeInHierarchy) return;
         Vector3 p = go.transform.localPosition;
         string text = string.Format(CultureInfo.InvariantCulture, "{0}{1} ({2:0.##}, {3:0.##}, {4:0.##}) [{5}]", new string(' ', depth * 2), go.name, p.x, p.y, p.z,
-            string.Join(", ", go.GetComponents<Component>().Where(c => !(c is Transform)).Select(c => c.GetType().Name)));
+            string.Join(", ", go.GetComponents<Component>().Where(c => !(c is Transform)).Select(c => c.GetType().Name + (c is Behaviour b && !b.enabled ? " (off)" : ""))));
         UILabel label = go.GetComponent<UILabel>();
         if (label != null) text += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponent<UISprite>();
