@@ -17,8 +17,15 @@ public partial class GameServer
     class RpcError : Exception { public readonly int Code; public RpcError(int code) { Code = code; } }
 
     // Error codes: 1 unknown or stale token (the game's "twice login"), 6 a request the server refuses (the game only
-    // logs it), 100 a balance too low to pay.
-    public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough;
+    // logs it), 100 a balance too low to pay, 995 a client version below minVersion, 999 the server under maintenance.
+    public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough, UpdateNeeded = 995, UnderMaintenance = 999;
+
+    // A version that does not parse ("", "abc") counts as older.
+    static bool Older(string version, string min)
+    {
+        Version v, m;
+        return Version.TryParse(min, out m) && (!Version.TryParse(version, out v) || v < m);
+    }
 
     class Card { public int Id, Exp; public JsonNode A; }
 
@@ -51,11 +58,19 @@ public partial class GameServer
     TcpListener rpcListener, httpListener;
     int nextPlayerId = 1001, nextCardId = 1, nextMailId = 1;
 
-    public GameServer(int rpcPort = 9000, int httpPort = 80)
+    // Turned on by the catalogue ("maintenance": 1, "minVersion": "1.2.0") or set here: every RPC is then answered 999
+    // (under maintenance), or 995 when the client's CommonUserInfo.Version is below minVersion (an update is needed).
+    public bool Maintenance;
+    public string MinVersion;
+
+    // catalogue: the path of another catalogue file (an edited copy), else the one shipped.
+    public GameServer(int rpcPort = 9000, int httpPort = 80, string catalogue = null)
     {
         this.rpcPort = rpcPort;
         this.httpPort = httpPort;
-        cat = JsonNode.Parse(File.ReadAllText(Find("catalogue.json", "stubs/GameServer/catalogue.json")));
+        cat = JsonNode.Parse(File.ReadAllText(catalogue ?? Find("catalogue.json", "stubs/GameServer/catalogue.json")));
+        Maintenance = C("maintenance") != 0;
+        MinVersion = (string)cat["minVersion"] ?? "";
         www = Path.GetDirectoryName(Path.GetDirectoryName(Find("www/announcement/en_announcement_info.txt", "stubs/GameServer/www/announcement/en_announcement_info.txt")));
         handlers = Handlers();
         JsonArray users = JsonNode.Parse(File.ReadAllText(Find("test_users.json", "stubs/Facebook/test_users.json")))["users"].AsArray();
@@ -149,6 +164,8 @@ public partial class GameServer
                 try
                 {
                     Func<Player, byte[], IMessageLite> handler;
+                    if (Maintenance) throw new RpcError(UnderMaintenance);
+                    if (MinVersion != "" && Older(header.Version, MinVersion)) throw new RpcError(UpdateNeeded);
                     if (!handlers.TryGetValue(name, out handler)) throw new RpcError(Invalid);
                     Player player = null;
                     if (name != "UserLogin" && (!players.TryGetValue((int)header.UserId, out player) || player.Token == "" || player.Token != header.UserToken))
