@@ -1,5 +1,6 @@
 // The start: does the Unity player's part (engine set-up, managers, first scene, frames) and reads
-// commands from standard input: wait <s> | send <object> <method> [arg] | touch <object> <phase> | tree [object] | quit
+// commands from standard input: wait <s> | send <object> <method> [arg] | touch <object> <phase> | tree [object] | quit;
+// an object is a name or path, "#<n>" after it picking the n-th of that name among its siblings
 using System;
 using System.Diagnostics;
 using System.Globalization;
@@ -69,9 +70,14 @@ static class Program
         }
     }
 
+    // "<path>#<n>" is the n-th (from 1) active object of that name under the same parent: the rows of a list share one name.
     static GameObject Find(string name)
     {
-        GameObject go = GameObject.Find(name);
+        int hash = name.LastIndexOf('#');
+        GameObject go = GameObject.Find(hash < 0 ? name : name.Substring(0, hash));
+        if (go != null && hash >= 0 && go.transform.parent != null)
+            go = go.transform.parent.Cast<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name == go.name)
+                .ElementAtOrDefault(int.Parse(name.Substring(hash + 1)) - 1);
         if (go == null) throw new ArgumentException("no active object " + name);
         return go;
     }

@@ -91,7 +91,6 @@ public class PMailMessageItem : MonoBehaviour {
 			// The share fires when the dialog opens, before the player presses OK.
 			PGameManager.ShareGameAction(PConfig.EGameActionType.EGAT_GetCard,_message.AnimalResourceName);
 			dict.Add("InfoOkDelegate", new InfoDelegate( ()=>{
-				PPanelContainerLoddy.Instance.RunPanelWait();
 				List<int> messages = new List<int>();
 				messages.Add(this._message.Id);
 				PRequestManager.Instance.AcceptUserMessage(PRoleManager.Instance.UserInfo.Id, messages,(int status)=>{
