@@ -20,11 +20,26 @@ public partial class GameServer
     // logs it), 100 a balance too low to pay, 995 a client version below minVersion, 999 the server under maintenance.
     public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough, UpdateNeeded = 995, UnderMaintenance = 999;
 
-    // A version that does not parse ("", "abc") counts as older.
+    // Versions compare number by number, a missing one counting 0 ("1.0" is "1.0.0"); one that does not parse ("", "abc") is older.
     static bool Older(string version, string min)
     {
-        Version v, m;
-        return Version.TryParse(min, out m) && (!Version.TryParse(version, out v) || v < m);
+        int[] v, m = Parts(min);
+        if (m == null) return false;
+        if ((v = Parts(version)) == null) return true;
+        for (int i = 0; i < Math.Max(v.Length, m.Length); i++)
+        {
+            int a = i < v.Length ? v[i] : 0, b = i < m.Length ? m[i] : 0;
+            if (a != b) return a < b;
+        }
+        return false;
+    }
+
+    static int[] Parts(string version)
+    {
+        string[] parts = (version ?? "").Split('.');
+        int[] n = new int[parts.Length];
+        for (int i = 0; i < parts.Length; i++) if (!int.TryParse(parts[i], out n[i])) return null;
+        return n;
     }
 
     class Card { public int Id, Exp; public JsonNode A; }

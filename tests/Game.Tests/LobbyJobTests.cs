@@ -1,0 +1,193 @@
+using System;
+using System.IO;
+using System.Linq;
+using com.bravarex.pmg.proto.client;
+using UnityEngine;
+using Xunit;
+using static GameRun;
+
+public class LobbyJobTests
+{
+    // The Facebook stand-in signs in the test user named by FB_TEST_USER: 100003 (level 4) meets no notice, intro or mission pop-up.
+    sealed class TestUser : IDisposable
+    {
+        public TestUser(string id) { Environment.SetEnvironmentVariable("FB_TEST_USER", id); }
+        public void Dispose() { Environment.SetEnvironmentVariable("FB_TEST_USER", null); }
+    }
+
+    static T[] Rows<T>(string parent) where T : Component => GameObject.Find(parent).GetComponentsInChildren<T>();
+
+    static void CloseWeekRanking()
+    {
+        Assert.True(RunUntil(() => Active("PanelWeekRanking"), 3));
+        Send("PanelWeekRanking", "ButtonClosePanel");
+    }
+
+    static PMailMessageItem[] OpenMail()
+    {
+        Send("PanelLobbyMain", "ButtonOpenMailMessage");
+        Assert.True(RunUntil(() => Active("PanelMailMessage") && !Active("PanelWait"), 3));
+        return Rows<PMailMessageItem>("PanelMailMessage/groups1/mailView");
+    }
+
+    // A mail item's button is answered after the confirm dialog's OK, the list then rebuilt with one message less.
+    static void Accept(PMailMessageItem item, string handler)
+    {
+        int before = Rows<PMailMessageItem>("PanelMailMessage").Length;
+        item.gameObject.SendMessage(handler);
+        Assert.True(RunUntil(() => Active("PanelInfo"), 2));
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => !Active("PanelWait") && Rows<PMailMessageItem>("PanelMailMessage").Length == before - 1, 3));
+    }
+
+    [Fact]
+    public void J04_LobbyListsFriendsByWeekScoreWithMissionMailBadgeDaysLeftAndHearts()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelLobbyMain/rankingView/RankingAddFriend(Clone)"), 2));
+        PRankingPanelItem[] rows = Rows<PRankingPanelItem>("PanelLobbyMain/rankingView");
+        Assert.Equal(new[] { "David Evans", "Ben Carter", "Emma Fischer", "Anna Berg", "Clara Diaz" }, rows.Select(r => r.playerName.text));
+        Assert.Equal(new[] { "rank_no1", "rank_no2", "rank_no3" }, rows.Take(3).Select(r => r.playerRanking.spriteName));
+        Assert.Equal("4", rows[3].playerRankingLabel.text);
+        Assert.True(rows[3].signatureButton.gameObject.activeSelf && !rows[3].strengthButton.gameObject.activeSelf);
+        Assert.True(rows[0].strengthButton.gameObject.activeSelf && !rows[0].signatureButton.gameObject.activeSelf);
+        Assert.EndsWith("RankingAddFriend(Clone)", GameObject.Find("PanelLobbyMain/rankingView").transform.Cast<Transform>().Last().name);
+
+        PlayerMission.Builder mission = PRoleManager.Instance.Mission;
+        Assert.Equal(mission.Num + " / " + mission.Target, Text("PanelLobbyMain/progress"));
+        Assert.Equal(PRoleManager.Instance.MissionProgress, GameObject.Find("PanelLobbyMain/missionSlider").GetComponent<UISlider>().sliderValue);
+        Assert.Equal("4", Text("PanelLobbyMain/pushIcon/Number"));
+        Assert.Equal((7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString(), Text("PanelLobbyMain/day"));
+        Assert.Equal("+0", Text("PanelRmbShop/Strength/Time"));
+        Assert.Equal("50", Text("PanelRmbShop/Strength/FriendPoint"));
+        Assert.All(Rows<UISprite>("PanelRmbShop/Strength").Where(s => s.name.StartsWith("Heart")), s => Assert.True(s.enabled));
+    }
+
+    [Fact]
+    public void J05_NoticeShowsTheActivityImageAndDontShowAgainIsKeptForTheNextLogin()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelNotice/Clip/bmp"), 3));
+        UITexture bmp = GameObject.Find("PanelNotice/Clip/bmp").GetComponent<UITexture>();
+        Assert.Equal(8, bmp.mainTexture.width);
+        Assert.Equal(new Vector3(8, 8, 1), bmp.transform.localScale);
+        Send("PanelNotice", "ButtonCheck");
+        Assert.Equal(1, PlayerPrefs.GetInt("is_openActivity"));
+        Assert.Equal("common_button06_down", GameObject.Find("PanelNotice/check").GetComponent<UISprite>().spriteName);
+
+        run.Boot();
+        LogIn();
+        Assert.False(RunUntil(() => Active("PanelNotice"), 1.5));
+    }
+
+    [Fact]
+    public void NoticeTickedTwiceIsShownAgainAndBelowLevelFiveNoneShows()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelNotice"), 3));
+        Send("PanelNotice", "ButtonCheck");
+        Send("PanelNotice", "ButtonCheck");
+        Assert.Equal(0, PlayerPrefs.GetInt("is_openActivity"));
+        Assert.False(PlayerPrefs.HasKey("day"));
+
+        using TestUser clara = new TestUser("100003");
+        run.Boot();
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelWeekRanking"), 3));
+        Assert.False(Active("PanelNotice"));
+    }
+
+    [Fact]
+    public void J06_WeekRankingListsLastWeeksScoresWithBadgesForTheFirstThreeAndClosingClearsThem()
+    {
+        using TestUser clara = new TestUser("100003");
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelWeekRanking/root/WeekRankingItem(Clone)"), 3));
+        PWeekRankingItem[] rows = Rows<PWeekRankingItem>("PanelWeekRanking/root");
+        Assert.Equal(new[] { "David Evans", "Ben Carter", "Emma Fischer", "Anna Berg", "Clara Diaz" }, rows.Select(r => r.playerName.text));
+        Assert.Equal(new[] { "67500", "48750", "38250", "31500", "13500" }, rows.Select(r => r.playerScore.text));
+        Assert.Equal(new[] { "rank_no1", "rank_no2", "rank_no3" }, rows.Take(3).Select(r => r.playerRank.spriteName));
+        Assert.All(rows.Skip(3), r => Assert.False(r.playerRank.gameObject.activeSelf));
+        Send("PanelWeekRanking", "ButtonClosePanel");
+        Assert.False(Active("PanelWeekRanking"));
+        Assert.Empty(PRoleManager.Instance.WeekRankList);
+    }
+
+    [Fact]
+    public void J07_AcceptingMailUpdatesTheHeaderRebuildsTheListAndLowersTheCount()
+    {
+        using TestUser clara = new TestUser("100003");
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        CloseWeekRanking();
+        PMailMessageItem[] mail = OpenMail();
+        Assert.Equal(new[] { "buttonS", "buttonG", "buttonD", "buttonC" },
+            mail.Select(m => new[] { m.buttonS, m.buttonG, m.buttonD, m.buttonC }.Single(b => b.gameObject.activeSelf).name));
+        Assert.Equal("Emma Fischer sent you a heart.", mail[0].info.text);
+
+        Accept(mail[0], "AcceptHeart");
+        Assert.True(RunUntil(() => Text("PanelRmbShop/Strength/Time") == "+1", 1.5));
+        Assert.Equal(3, PRoleManager.Instance.NewMailNum);
+        Accept(Rows<PMailMessageItem>("PanelMailMessage")[0], "AcceptGold");
+        Assert.Equal("5500", Text("PanelRmbShop/Gold/Number"));
+        Accept(Rows<PMailMessageItem>("PanelMailMessage")[0], "AcceptDiamond");
+        Assert.Equal("25", Text("PanelRmbShop/Diamond/Number"));
+        Assert.Equal(1, PRoleManager.Instance.NewMailNum);
+    }
+
+    [Fact]
+    public void AcceptingACardLeavesNoWaitPanelAndAcceptAllEmptiesTheBox()
+    {
+        using TestUser clara = new TestUser("100003");
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        CloseWeekRanking();
+        PMailMessageItem[] mail = OpenMail();
+        Accept(mail[3], "AcceptCard");
+
+        Send("PanelMailMessage", "AcceptAllMessage");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 2));
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => Active("PanelMailMessage/groups2"), 3));
+        Assert.False(Active("PanelMailMessage/groups1") || Active("PanelWait"));
+        Assert.Equal("25", Text("PanelRmbShop/Diamond/Number"));
+        Assert.Equal(0, PRoleManager.Instance.NewMailNum);
+    }
+
+    [Fact]
+    public void J38_ClientBelowTheServersMinimumVersionIsSentToTheUpdatePage()
+    {
+        using GameRun run = new GameRun(new GameServer { MinVersion = "1.2.0" });
+        Assert.True(RunUntil(() => Active("PanelAnnouncement"), 5));
+        Send("PanelAnnouncement", "ButtonClose");
+        Assert.True(RunUntil(() => Active("login_btn"), 3));
+        Send("PanelLogin", "ButtonFaceBookLogin");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 5));
+        Assert.Equal("A new version is available. Please update the game.", Text("PanelInfo/_contentLabel"));
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        try { Send("PanelInfo", "ButtonOk"); }
+        finally { Console.SetOut(console); }
+        Assert.Contains("Application.OpenURL http://www.game-update.example/update.html", log.ToString());
+        Assert.Equal("Login", Application.loadedLevelName);
+    }
+
+    [Fact]
+    public void J38_MaintenanceStartedDuringPlayReturnsToLoginAndTheSameVersionPasses()
+    {
+        GameServer server = new GameServer { MinVersion = "1.0.0" };
+        using GameRun run = new GameRun(server);
+        LogIn();
+        server.Maintenance = true;
+        Send("PanelLobbyMain", "ButtonOpenMailMessage");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 5));
+        Assert.Equal("The server is under maintenance. Please come back later.", Text("PanelInfo/_contentLabel"));
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Login" && Active("PanelLogin"), 5));
+    }
+}
