@@ -32,7 +32,7 @@ public class PTimeSpan : MonoBehaviour {
 			if (timeupEvent != null) {
 				timeupEvent(this, null);
 			}
-		} else if (span / 3600 > 0) {
+		} else if ((int)span / 3600 > 0) {
 			string time_string = null;
 			time_string = string.Format("{0:D2}:{1:D2}:{2:D2}",
 			                            (int)span / 3600,

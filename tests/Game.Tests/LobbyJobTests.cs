@@ -159,6 +159,44 @@ public class LobbyJobTests
     }
 
     [Fact]
+    public void J08_HeartToAFriendStartsItsCountdownSignatureIsSavedAndARowAsksForTheProfile()
+    {
+        using TestUser clara = new TestUser("100003");
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        CloseWeekRanking();
+        PRankingPanelItem[] rows = Rows<PRankingPanelItem>("PanelLobbyMain/rankingView");
+        rows[0].gameObject.SendMessage("SendStrength");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 2));
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => rows[0].timespan.gameObject.activeSelf && Text("PanelRmbShop/Strength/FriendPoint") == "60", 3));
+        Assert.False(rows[0].strengthButton.gameObject.activeSelf);
+        // An hour away shows 01:00:00, under an hour mm:ss.
+        Assert.True(RunUntil(() => System.Text.RegularExpressions.Regex.IsMatch(rows[0].timespan.GetComponent<UILabel>().text, "^59:[0-5][0-9]$"), 2.5),
+            rows[0].timespan.GetComponent<UILabel>().text);
+
+        PRankingPanelItem self = rows.Single(r => r.isSelf);
+        self.gameObject.SendMessage("ButtonActiveInput");
+        self.playerSignature.gameObject.SendMessage("OnInput", "Hi all");
+        self.playerSignature.Submit();
+        rows[1].gameObject.SendMessage("ButtonClickEvent");
+        Assert.Equal("PanelWait", PPanelContainerBase.Instance.CurrentPanelData("panelName"));
+        Assert.True(RunUntil(() => !Active("PanelWait"), 2));
+        Assert.Equal("Hi all", PRoleManager.Instance.UserInfo.Signature);
+        self.gameObject.SendMessage("ButtonActiveInput");
+        self.playerSignature.gameObject.SendMessage("OnInput", "\b\b\b\b\b\b");
+        self.playerSignature.Submit();
+        Assert.True(RunUntil(() => !Active("PanelWait"), 2));
+        Assert.Equal("nothing", PRoleManager.Instance.UserInfo.Signature);
+        Assert.Equal("nothing", self.playerSignature.text);
+
+        rows[1].gameObject.SendMessage("ButtonClickEvent");
+        Assert.Equal("PanelProfile", PPanelContainerBase.Instance.CurrentPanelData("panelName"));
+        Assert.Equal("Ben Carter", ((RankListItem)PPanelContainerBase.Instance.CurrentPanelData("PanelProfile")).NickName);
+        Assert.Equal(false, PPanelContainerBase.Instance.CurrentPanelData("PanelProfileSelf"));
+    }
+
+    [Fact]
     public void J38_ClientBelowTheServersMinimumVersionIsSentToTheUpdatePage()
     {
         using GameRun run = new GameRun(new GameServer { MinVersion = "1.2.0" });
