@@ -67,6 +67,7 @@ public partial class GameServer
     readonly object gate = new object();
     readonly Dictionary<int, Player> players = new Dictionary<int, Player>();
     readonly Dictionary<string, Player> byFacebook = new Dictionary<string, Player>();
+    readonly HashSet<string> invitedByAnyone = new HashSet<string>();
     readonly Dictionary<string, Func<Player, byte[], IMessageLite>> handlers;
     readonly List<TcpClient> clients = new List<TcpClient>();
     readonly string www;

@@ -449,11 +449,12 @@ public partial class GameServer
                 foreach (JsonNode reward in List("inviteRewards")) b.AnimalsList.Add(ToAnimal(ById("animals", I(reward, "animal"))));
                 return b.Build();
             },
-            // A new invitation gives gold, or the monster of a reached milestone (10, 30, 50); a repeated one gives nothing.
+            // A new invitation gives gold, or the monster of a reached milestone (10, 30, 50); a repeated one, or one of a friend
+            // another player has already invited, gives nothing.
             ["Invite"] = (p, a) =>
             {
                 InviteRequest r = InviteRequest.ParseFrom(a);
-                if (!p.Invited.Add(r.FriendsID)) return new InviteResponse.Builder { Status = Status.SUCCEED }.Build();
+                if (!p.Invited.Add(r.FriendsID) | !invitedByAnyone.Add(r.FriendsID)) return new InviteResponse.Builder { Status = Status.SUCCEED }.Build();
                 p.InviteNum++;
                 JsonNode reward = List("inviteRewards").FirstOrDefault(e => I(e, "num") == p.InviteNum);
                 if (reward == null)
