@@ -23,6 +23,18 @@ public class LobbyJobTests
         Send("PanelWeekRanking", "ButtonClosePanel");
     }
 
+    // The lobby's pop-up chain (notices, intros, week ranking, mission info) closed one by one as the player does.
+    static void CloseLobbyPopups()
+    {
+        while (RunUntil(() => Active("PanelNotice") || Active("PanelIntroduce") || Active("PanelWeekRanking") || Active("PanelInfo"), 1.5))
+        {
+            if (Active("PanelNotice")) Send("PanelNotice", "ButtonClosePanel");
+            else if (Active("PanelIntroduce")) Send("PanelIntroduce", "ButtonOk");
+            else if (Active("PanelWeekRanking")) Send("PanelWeekRanking", "ButtonClosePanel");
+            else Send("PanelInfo", "ButtonOk");
+        }
+    }
+
     static PMailMessageItem[] OpenMail()
     {
         Send("PanelLobbyMain", "ButtonOpenMailMessage");
@@ -59,9 +71,9 @@ public class LobbyJobTests
         Assert.Equal(PRoleManager.Instance.MissionProgress, GameObject.Find("PanelLobbyMain/missionSlider").GetComponent<UISlider>().sliderValue);
         Assert.Equal("4", Text("PanelLobbyMain/pushIcon/Number"));
         Assert.Equal((7 - ((int)DateTime.Now.DayOfWeek + 6) % 7).ToString(), Text("PanelLobbyMain/day"));
-        Assert.Equal("+0", Text("PanelRmbShop/Strength/Time"));
-        Assert.Equal("50", Text("PanelRmbShop/Strength/FriendPoint"));
-        Assert.All(Rows<UISprite>("PanelRmbShop/Strength").Where(s => s.name.StartsWith("Heart")), s => Assert.True(s.enabled));
+        Assert.Equal("+0", Text("PanelRmbShop/StrengthItem/Time"));
+        Assert.Equal("50", Text("PanelRmbShop/StrengthItem/FriendPoint"));
+        Assert.All(Rows<UISprite>("PanelRmbShop/StrengthItem").Where(s => s.name.StartsWith("Heart")), s => Assert.True(s.enabled));
     }
 
     [Fact]
@@ -130,7 +142,7 @@ public class LobbyJobTests
         Assert.Equal("Emma Fischer sent you a heart.", mail[0].info.text);
 
         Accept(mail[0], "AcceptHeart");
-        Assert.True(RunUntil(() => Text("PanelRmbShop/Strength/Time") == "+1", 1.5));
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/Time") == "+1", 1.5));
         Assert.Equal(3, PRoleManager.Instance.NewMailNum);
         Accept(Rows<PMailMessageItem>("PanelMailMessage")[0], "AcceptGold");
         Assert.Equal("5500", Text("PanelRmbShop/Gold/Number"));
@@ -169,7 +181,7 @@ public class LobbyJobTests
         rows[0].gameObject.SendMessage("SendStrength");
         Assert.True(RunUntil(() => Active("PanelInfo"), 2));
         Send("PanelInfo", "ButtonOk");
-        Assert.True(RunUntil(() => rows[0].timespan.gameObject.activeSelf && Text("PanelRmbShop/Strength/FriendPoint") == "60", 3));
+        Assert.True(RunUntil(() => rows[0].timespan.gameObject.activeSelf && Text("PanelRmbShop/StrengthItem/FriendPoint") == "60", 3));
         Assert.False(rows[0].strengthButton.gameObject.activeSelf);
         // An hour away shows 01:00:00, under an hour mm:ss.
         Assert.True(RunUntil(() => System.Text.RegularExpressions.Regex.IsMatch(rows[0].timespan.GetComponent<UILabel>().text, "^59:[0-5][0-9]$"), 2.5),
@@ -194,6 +206,143 @@ public class LobbyJobTests
         Assert.Equal("PanelProfile", PPanelContainerBase.Instance.CurrentPanelData("panelName"));
         Assert.Equal("Ben Carter", ((RankListItem)PPanelContainerBase.Instance.CurrentPanelData("PanelProfile")).NickName);
         Assert.Equal(false, PPanelContainerBase.Instance.CurrentPanelData("PanelProfileSelf"));
+    }
+
+    // A server whose catalogue is the shipped one with one text replaced (an edited copy, as a run would pass it).
+    static GameServer ServerWithCatalogue(string from, string to)
+    {
+        string shipped = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "catalogue.json"));
+        Assert.Contains(from, shipped);
+        string copy = Path.Combine(Directory.CreateTempSubdirectory("catalogue").FullName, "catalogue.json");
+        File.WriteAllText(copy, shipped.Replace(from, to));
+        return new GameServer(catalogue: copy);
+    }
+
+    static void Invite(string name)
+    {
+        Rows<PInviteItem>("PanelInviteFriend/grid").Single(i => i.playerName.text == name).gameObject.SendMessage("ButtonInvite");
+        Assert.True(RunUntil(() => Active("PanelInfo") && !Active("PanelWait"), 3));
+    }
+
+    static void OkAndRefresh(int rows)
+    {
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => !Active("PanelWait") && !Active("PanelInfo") && Rows<PInviteItem>("PanelInviteFriend/grid").Length == rows, 3));
+    }
+
+    [Fact]
+    public void J09_InvitingFriendsGivesGoldThenTheMilestoneMonsterAndAFriendInvitedByAnotherGivesNothing()
+    {
+        using GameRun run = new GameRun(ServerWithCatalogue("{\"num\": 10, \"animal\": 201}", "{\"num\": 2, \"animal\": 201}"));
+        LogIn();
+        CloseLobbyPopups();
+        Send("PanelLobbyMain", "ButtonInvite");
+        Assert.True(RunUntil(() => Active("PanelInviteFriend") && !Active("PanelWait"), 3));
+        Assert.Equal(new[] { "Ben Carter", "Clara Diaz", "David Evans", "Emma Fischer" }, Rows<PInviteItem>("PanelInviteFriend/grid").Select(i => i.playerName.text));
+        Assert.Equal(new[] { "00201", "00301", "00102" }, new[] { 1, 2, 3 }.Select(n => GameObject.Find("PanelInviteFriend/Animal" + n).GetComponent<UISprite>().spriteName));
+        Assert.Equal("0 / 10", Text("PanelInviteFriend/label"));
+
+        Invite("Ben Carter");
+        Assert.Equal("Invitation sent! You got a gold reward.", Text("PanelInfo/_contentLabel"));
+        OkAndRefresh(3);
+        Assert.Equal("5100", Text("PanelRmbShop/Gold/Number"));
+        Assert.Equal("1 / 10", Text("PanelInviteFriend/label"));
+
+        Invite("Clara Diaz");
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => Active("PanelGetAnimalInfo"), 2));
+        Assert.Equal("00201", GameObject.Find("PanelGetAnimalInfo/sprite").GetComponent<UISprite>().spriteName);
+        Send("PanelGetAnimalInfo", "ButtonOk");
+        Assert.True(RunUntil(() => !Active("PanelWait") && Rows<PInviteItem>("PanelInviteFriend/grid").Length == 2, 3));
+        Send("PanelInviteFriend", "ButtonGetAnimal2");
+        Assert.Equal("PanelHeroInfo", PPanelContainerBase.Instance.CurrentPanelData("panelName"));
+        Assert.Equal("00301", ((PlayerAnimal)PPanelContainerBase.Instance.CurrentPanelData("PlayAnimal")).ResouceName);
+
+        using TestUser clara = new TestUser("100003");
+        run.Boot();
+        LogIn();
+        CloseWeekRanking();
+        Send("PanelLobbyMain", "ButtonInvite");
+        Assert.True(RunUntil(() => Active("PanelInviteFriend") && !Active("PanelWait"), 3));
+        Invite("Ben Carter");
+        Assert.Equal("Could not log in to the game server. Please try again.", Text("PanelInfo/_contentLabel"));
+        OkAndRefresh(3);
+        Assert.Equal("0 / 10", Text("PanelInviteFriend/label"));
+        Assert.Equal("5000", Text("PanelRmbShop/Gold/Number"));
+    }
+
+    [Fact]
+    public void BatchInviteFromTheBoosterScreenPaysOnceADayAndCountsDownToMidnight()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        CloseLobbyPopups();
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem") && !Active("PanelWait"), 3));
+        Assert.False(Active("PanelSelectItem/invitetimespan"));
+        Send("PanelSelectItem", "ButtonInvite");
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") == "70", 2));
+        Assert.False(GameObject.Find("PanelSelectItem/buttoninvite").GetComponent<UIImageButton>().Enable);
+        TimeSpan left = DateTime.Today.AddDays(1) - DateTime.Now;
+        Assert.True(RunUntil(() => Text("PanelSelectItem/invitetimespan") != "", 1.5));
+        string shown = Text("PanelSelectItem/invitetimespan");
+        Assert.InRange((left - TimeSpan.Parse(shown.Length == 5 ? "00:" + shown : shown)).TotalSeconds, -3, 3);
+
+        Send("PanelSelectItem", "ButtonInvite");
+        Assert.False(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") != "70", 1));
+    }
+
+    static string MissionText()
+    {
+        Send("PanelLobbyMain", "ButtonMission");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 2));
+        return Text("PanelInfo/_contentLabel");
+    }
+
+    [Fact]
+    public void J10_FinishedMissionShowsClearThenAfterTheGameThePanelWhoseRewardAsksForTheLuckySpin()
+    {
+        using TestUser ben = new TestUser("100002");
+        using GameRun run = new GameRun(ServerWithCatalogue("{\"id\": 1, \"target\": 3}, {\"id\": 3, \"target\": 20}, {\"id\": 6, \"target\": 2000}", "{\"id\": 1, \"target\": 0}"));
+        LogIn();
+        CloseLobbyPopups();
+        Assert.Equal("Mission complete! Come back tomorrow for a new mission.", MissionText());
+        Send("PanelInfo", "ButtonOk");
+
+        // The game's end as PPanelContainerGame takes it: StageClear carries the achieved mission.
+        int error = int.MinValue;
+        StageClearResponse clear = null;
+        PNetManager.Instance.SendMessage("StageClear", new RpcCallback((e, r) => { error = e; clear = e == 0 ? StageClearResponse.ParseFrom(r[0]) : null; }),
+            StageClearRequest.CreateBuilder().SetUserId(PRoleManager.Instance.UserInfo.Id).SetScore(1000).SetGold(100).SetLastMonsterSeq(1).Build());
+        Assert.True(RunUntil(() => error == 0, 5));
+        PRoleManager.Instance.Mission = clear.Mission.ToBuilder();
+        PRoleManager.Instance.isMissionFinish = PRoleManager.Instance.Mission.IsAchieve > 0;
+        PSceneManager.OpenLobbyScene();
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelDailyMisson"), 10));
+        Assert.False(PRoleManager.Instance.isMissionFinish);
+
+        Send("PanelDailyMisson", "ButtonReward");
+        Assert.True(RunUntil(() => "PanelLucky".Equals(PPanelContainerBase.Instance.CurrentPanelData("panelName")), 3));
+        Assert.NotEqual(0, ((LottoOffsetResponse)PPanelContainerBase.Instance.CurrentPanelData("LuckyData")).Offset);
+    }
+
+    [Fact]
+    public void MissionButtonBelowLevelSevenTellsWhenItOpensAndAnUnstartedMissionIsDescribed()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogIn();
+        CloseLobbyPopups();
+        Assert.Equal("Daily missions open at level 7.", MissionText());
+
+        using TestUser ben = new TestUser("100002");
+        run.Boot();
+        LogIn();
+        Assert.True(RunUntil(() => Active("PanelNotice"), 3));
+        CloseLobbyPopups();
+        PlayerMission.Builder mission = PRoleManager.Instance.Mission;
+        Assert.Contains(mission.Target.ToString(), MissionText());
+        Assert.Equal("Mission", Text("PanelInfo/_titleLabel"));
+        Assert.Equal(mission.ResourceName, GameObject.Find("PanelInfo/_actorSprite").GetComponent<UISprite>().spriteName);
     }
 
     [Fact]
