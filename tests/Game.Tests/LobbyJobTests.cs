@@ -208,13 +208,17 @@ public class LobbyJobTests
         Assert.Equal(false, PPanelContainerBase.Instance.CurrentPanelData("PanelProfileSelf"));
     }
 
-    // A server whose catalogue is the shipped one with one text replaced (an edited copy, as a run would pass it).
-    static GameServer ServerWithCatalogue(string from, string to)
+    // A server whose catalogue is the shipped one with texts replaced, pairs of old and new (an edited copy, as a run would pass it).
+    static GameServer ServerWithCatalogue(params string[] fromTo)
     {
-        string shipped = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "catalogue.json"));
-        Assert.Contains(from, shipped);
+        string text = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "catalogue.json"));
+        for (int i = 0; i < fromTo.Length; i += 2)
+        {
+            Assert.Contains(fromTo[i], text);
+            text = text.Replace(fromTo[i], fromTo[i + 1]);
+        }
         string copy = Path.Combine(Directory.CreateTempSubdirectory("catalogue").FullName, "catalogue.json");
-        File.WriteAllText(copy, shipped.Replace(from, to));
+        File.WriteAllText(copy, text);
         return new GameServer(catalogue: copy);
     }
 
@@ -343,6 +347,22 @@ public class LobbyJobTests
         Assert.Contains(mission.Target.ToString(), MissionText());
         Assert.Equal("Mission", Text("PanelInfo/_titleLabel"));
         Assert.Equal(mission.ResourceName, GameObject.Find("PanelInfo/_actorSprite").GetComponent<UISprite>().spriteName);
+    }
+
+    [Fact]
+    public void J25_BelowFiveHeartsTheCountdownRunsAndTheServerAddsTheHeartWhenDue()
+    {
+        using TestUser clara = new TestUser("100003");
+        using GameRun run = new GameRun(ServerWithCatalogue("\"heart\": 5, \"animal\": 101", "\"heart\": 4, \"animal\": 101", "\"heartRecoverSeconds\": 480", "\"heartRecoverSeconds\": 8"));
+        LogIn();
+        Assert.Equal(4, PRoleManager.Instance.Heart.Heart);
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/Time") != "", 1.5));
+        Assert.Matches("^00:0[0-8]$", Text("PanelRmbShop/StrengthItem/Time"));
+        UISprite[] hearts = Rows<UISprite>("PanelRmbShop/StrengthItem").Where(h => h.name.StartsWith("Heart")).ToArray();
+        Assert.Equal(new[] { true, true, true, true, false }, hearts.Select(h => h.enabled));
+
+        Assert.True(RunUntil(() => PRoleManager.Instance.Heart.Heart == 5 && Text("PanelRmbShop/StrengthItem/Time") == "+0", 11));
+        Assert.All(hearts, h => Assert.True(h.enabled));
     }
 
     [Fact]
