@@ -17,8 +17,30 @@ public partial class GameServer
     class RpcError : Exception { public readonly int Code; public RpcError(int code) { Code = code; } }
 
     // Error codes: 1 unknown or stale token (the game's "twice login"), 6 a request the server refuses (the game only
-    // logs it), 100 a balance too low to pay.
-    public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough;
+    // logs it), 100 a balance too low to pay, 995 a client version below minVersion, 999 the server under maintenance.
+    public const int TwiceLogin = 1, Invalid = 6, NotEnough = (int)EErrorCode.EEC_AccountNotEnough, UpdateNeeded = 995, UnderMaintenance = 999;
+
+    // Versions compare number by number, a missing one counting 0 ("1.0" is "1.0.0"); one that does not parse ("", "abc") is older.
+    static bool Older(string version, string min)
+    {
+        int[] v, m = Parts(min);
+        if (m == null) return false;
+        if ((v = Parts(version)) == null) return true;
+        for (int i = 0; i < Math.Max(v.Length, m.Length); i++)
+        {
+            int a = i < v.Length ? v[i] : 0, b = i < m.Length ? m[i] : 0;
+            if (a != b) return a < b;
+        }
+        return false;
+    }
+
+    static int[] Parts(string version)
+    {
+        string[] parts = (version ?? "").Split('.');
+        int[] n = new int[parts.Length];
+        for (int i = 0; i < parts.Length; i++) if (!int.TryParse(parts[i], out n[i])) return null;
+        return n;
+    }
 
     class Card { public int Id, Exp; public JsonNode A; }
 
@@ -45,17 +67,26 @@ public partial class GameServer
     readonly object gate = new object();
     readonly Dictionary<int, Player> players = new Dictionary<int, Player>();
     readonly Dictionary<string, Player> byFacebook = new Dictionary<string, Player>();
+    readonly HashSet<string> invitedByAnyone = new HashSet<string>();
     readonly Dictionary<string, Func<Player, byte[], IMessageLite>> handlers;
     readonly List<TcpClient> clients = new List<TcpClient>();
     readonly string www;
     TcpListener rpcListener, httpListener;
     int nextPlayerId = 1001, nextCardId = 1, nextMailId = 1;
 
-    public GameServer(int rpcPort = 9000, int httpPort = 80)
+    // Turned on by the catalogue ("maintenance": 1, "minVersion": "1.2.0") or set here: every RPC is then answered 999
+    // (under maintenance), or 995 when the client's CommonUserInfo.Version is below minVersion (an update is needed).
+    public bool Maintenance;
+    public string MinVersion;
+
+    // catalogue: the path of another catalogue file (an edited copy), else the one shipped.
+    public GameServer(int rpcPort = 9000, int httpPort = 80, string catalogue = null)
     {
         this.rpcPort = rpcPort;
         this.httpPort = httpPort;
-        cat = JsonNode.Parse(File.ReadAllText(Find("catalogue.json", "stubs/GameServer/catalogue.json")));
+        cat = JsonNode.Parse(File.ReadAllText(catalogue ?? Find("catalogue.json", "stubs/GameServer/catalogue.json")));
+        Maintenance = C("maintenance") != 0;
+        MinVersion = (string)cat["minVersion"] ?? "";
         www = Path.GetDirectoryName(Path.GetDirectoryName(Find("www/announcement/en_announcement_info.txt", "stubs/GameServer/www/announcement/en_announcement_info.txt")));
         handlers = Handlers();
         JsonArray users = JsonNode.Parse(File.ReadAllText(Find("test_users.json", "stubs/Facebook/test_users.json")))["users"].AsArray();
@@ -150,6 +181,8 @@ public partial class GameServer
                 try
                 {
                     Func<Player, byte[], IMessageLite> handler;
+                    if (Maintenance) throw new RpcError(UnderMaintenance);
+                    if (MinVersion != "" && Older(header.Version, MinVersion)) throw new RpcError(UpdateNeeded);
                     if (!handlers.TryGetValue(name, out handler)) throw new RpcError(Invalid);
                     Player player = null;
                     if (name != "UserLogin" && (!players.TryGetValue((int)header.UserId, out player) || player.Token == "" || player.Token != header.UserToken))
