@@ -32,7 +32,8 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, a better monster in the second slot.
+    // The Facebook stand-in's test users already play: levels, scores, a better monster in the second slot (the
+    // slot open or not by openSlots), and bag more monsters in the storehouse, taken in turn from the animals.
     void SeedTestPlayer(Player p, int i)
     {
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
@@ -45,8 +46,11 @@ public partial class GameServer
         p.LastMonsterSeq = seed("lastMonsterSeq");
         p.Gold += 2000;
         p.Rmb += 10;
-        p.SlotOpen[1] = true;
-        p.Slots[1] = AddCard(p, seed("animal")).Id;
+        p.SlotOpen[1] = seed("openSlots") > 1;
+        int second = AddCard(p, seed("animal")).Id;
+        if (p.SlotOpen[1]) p.Slots[1] = second;
+        JsonNode[] animals = List("animals").ToArray();
+        for (int k = 0; k < seed("bag"); k++) AddCard(p, I(animals[k % animals.Length], "id"));
         p.Cards[0].Exp = RankExp(p.Cards[0].A)[2];
     }
 
