@@ -187,9 +187,10 @@ public class PPanelContainerLoddy : PPanelContainerBase{
 		dic.Add("InfoOkDelegate", new InfoDelegate(delegate {
 			return;
 		}));
-		dic.Add("TitleName", PResourceManager.SpriteNameByLanguage(picName));
+		dic.Add("TitleName", PPanelInfo.TitleName(PPanelInfo.ETitleMode.ETM_Info));
 		dic.Add("OkButtonNormalSpriteName", ButtonNormalSpriteName);
 		dic.Add("OkButtonPressSpriteName", ButtonPressSpriteName);
+		dic.Add("IconActorSpriteName", string.Empty);
 		
 		Instance.RunPanel(EPanelRunMode.EPRM_OverLayer, "PanelInfo", dic);
 	}
