@@ -488,9 +488,9 @@ public class PResourceManager : PManagerBase
 	}
 	
 	/// <summary>
-	/// Returns the 1-based tier whose exp band holds currentExp strictly: with item exps 100 and
-	/// 200, exp 50 gives 1 and exp 150 gives 2. Exp equal to a boundary, exp of zero or below, exp
-	/// past the last item, or an unknown quality gives 0.
+	/// Returns the 1-based tier whose exp band holds currentExp: with item exps 100 and 200, exp 50
+	/// gives 1 and exp 100 or 150 gives 2. Exp of zero or below, exp past the last item, or an
+	/// unknown quality gives 0.
 	/// </summary>
 	public int GetAnimalFusionedLevel(int currentExp, int currentQuality) 
 	{
@@ -501,7 +501,7 @@ public class PResourceManager : PManagerBase
 			{
 				if (i > 0)
 				{
-					if (currentExp > rank.GetItem(i - 1).Exp && currentExp < rank.GetItem(i).Exp)
+					if (currentExp >= rank.GetItem(i - 1).Exp && currentExp < rank.GetItem(i).Exp)
 					{
 						return i + 1;
 					}

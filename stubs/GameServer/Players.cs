@@ -32,7 +32,7 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, a better monster in the second slot (the
+    // The Facebook stand-in's test users already play: levels, scores, gold, a better monster in the second slot (the
     // slot open or not by openSlots), and bag more monsters in the storehouse, taken in turn from the animals.
     void SeedTestPlayer(Player p, int i)
     {
@@ -44,7 +44,7 @@ public partial class GameServer
         p.WeekScore = p.HighScore / 2;
         p.LastWeekScore = p.HighScore * 3 / 4;
         p.LastMonsterSeq = seed("lastMonsterSeq");
-        p.Gold += 2000;
+        p.Gold = seed("gold");
         p.Rmb += 10;
         p.SlotOpen[1] = seed("openSlots") > 1;
         int second = AddCard(p, seed("animal")).Id;
