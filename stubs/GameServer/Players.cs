@@ -32,8 +32,8 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, gold, a better monster in the second slot (the
-    // slot open or not by openSlots), and bag more monsters in the storehouse, taken in turn from the animals.
+    // The Facebook stand-in's test users already play: levels, scores, gold, a better monster in the second slot
+    // (with secondExp; the slot open or not by openSlots) and bag more monsters, taken in turn from the animals.
     void SeedTestPlayer(Player p, int i)
     {
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
@@ -47,8 +47,9 @@ public partial class GameServer
         p.Gold = seed("gold");
         p.Rmb += 10;
         p.SlotOpen[1] = seed("openSlots") > 1;
-        int second = AddCard(p, seed("animal")).Id;
-        if (p.SlotOpen[1]) p.Slots[1] = second;
+        Card second = AddCard(p, seed("animal"));
+        second.Exp = seed("secondExp");
+        if (p.SlotOpen[1]) p.Slots[1] = second.Id;
         JsonNode[] animals = List("animals").ToArray();
         for (int k = 0; k < seed("bag"); k++) AddCard(p, I(animals[k % animals.Length], "id"));
         p.Cards[0].Exp = RankExp(p.Cards[0].A)[2];
