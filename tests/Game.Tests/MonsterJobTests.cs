@@ -362,7 +362,7 @@ public class MonsterJobTests : IDisposable
         PRoleManager.ModifyUserInfo(b => b.Gold = 1000);
         Assert.True(Draw("ButtonOneTime", () => Text("PanelInfo/_contentLabel") == "Not enough gold."));
         Assert.Equal("Info", Text("PanelInfo/_titleLabel"));
-        Assert.False(Active("PanelGetCard"));
+        Assert.False(Active("PanelInfo/_actorSprite") || Active("PanelGetCard"));
         Ok();
         Assert.True(Active("PanelMonsterShop") && !Active("PanelInfo"));
     }
