@@ -32,8 +32,9 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, gold, a better monster in the second slot
-    // (with secondExp; the slot open or not by openSlots) and bag more monsters, taken in turn from the animals.
+    // The Facebook stand-in's test users already play: levels, scores, a better monster (with secondExp) in the second
+    // slot (or in the storehouse, the slot closed, where secondSlot is 0), and bag more monsters taken in turn from
+    // the animals.
     void SeedTestPlayer(Player p, int i)
     {
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
@@ -44,9 +45,9 @@ public partial class GameServer
         p.WeekScore = p.HighScore / 2;
         p.LastWeekScore = p.HighScore * 3 / 4;
         p.LastMonsterSeq = seed("lastMonsterSeq");
-        p.Gold = seed("gold");
+        p.Gold += 2000;
         p.Rmb += 10;
-        p.SlotOpen[1] = seed("openSlots") > 1;
+        p.SlotOpen[1] = seed("secondSlot") != 0;
         Card second = AddCard(p, seed("animal"));
         second.Exp = seed("secondExp");
         if (p.SlotOpen[1]) p.Slots[1] = second.Id;

@@ -4,9 +4,10 @@ using UnityEngine;
 using Xunit;
 using static GameRun;
 
-// The monster jobs J15-J21, from the storehouse the lobby opens. The test players of the server stand-in:
-// 100001 Anna (two monsters, 5000 gold), 100002 Ben (Flame Cub in the second slot and ten more monsters),
-// 100003 Clara (second slot closed, no gold, 20 diamonds), 100004 David (a level-20 Flame Cub, 152 monsters).
+// The monster jobs J15-J21, from the storehouse the lobby opens. The test players of the server stand-in (5000 gold and
+// 20 diamonds each): 100001 Anna with two monsters equipped; 100002 Ben with the first only, his second slot closed, a
+// level-20 Flame Cub and ten level-1 monsters (Fire Cub, Flame Cub, Water Pup, Leaf Kit in turn) in the storehouse;
+// 100005 Emma with 152 monsters.
 public class MonsterJobTests : IDisposable
 {
     const string House = "PanelMonsterStoreHouse";
@@ -44,12 +45,14 @@ public class MonsterJobTests : IDisposable
     {
         using GameRun run = new GameRun(new GameServer());
         OpenStorehouse("100002");
-        Assert.Equal("310", Text(House + "/power_obj"));
-        Assert.Equal(new[] { "LV.4", "LV.1" }, new[] { 0, 1 }.Select(i => Text(House + "/Slot" + i + "/lv_label")));
-        Assert.True(Active(House + "/Slot2/unlock") && Active(House + "/Slot2/open_btn") && !Active(House + "/Slot2/icon"));
+        Assert.Equal("130", Text(House + "/power_obj"));
+        Assert.Equal("LV.4", Text(House + "/Slot0/lv_label"));
+        Assert.Equal("common_lv_01", GameObject.Find(House + "/Slot0/lv_icon").GetComponent<UISprite>().spriteName);
+        Assert.All(new[] { 1, 2 }, i => Assert.True(Active(House + "/Slot" + i + "/unlock") && Active(House + "/Slot" + i + "/open_btn") && !Active(House + "/Slot" + i + "/icon")));
         Assert.Equal("1 / 2", Text(House + "/pageShow"));
         Assert.True(Active(House + "/rightSprite") && !Active(House + "/leftSprite"));
-        Assert.Equal("bag_xuanzhong02", GameObject.Find(House + "/selectMonsterView/Item0/backGround").GetComponent<UISprite>().spriteName);
+        Assert.Equal(new[] { "bag_xuanzhong02", "bag_bg02" }, new[] { 0, 1 }.Select(i => GameObject.Find(House + "/selectMonsterView/Item" + i + "/backGround").GetComponent<UISprite>().spriteName));
+        Assert.Equal("LV.20", Text(House + "/selectMonsterView/Item1/lvLabel"));
 
         Send(House, "ButtonMoveRightItem");
         Assert.True(RunUntil(() => Text(House + "/pageShow") == "2 / 2" && !Active(House + "/selectMonsterView/Item4/backGround"), 2));
@@ -60,19 +63,25 @@ public class MonsterJobTests : IDisposable
         Assert.True(RunUntil(() => Text(House + "/pageShow") == "1 / 2", 2));
     }
 
-    [Fact]
-    public void J16_UnlockingASlotTakesItsDiamondsAfterTheSlotBeforeIsOpenAndWithoutDiamondsLeadsToTheShop()
+    static void UnlockSecondSlot()
     {
-        using GameRun run = new GameRun(new GameServer());
-        OpenStorehouse("100003");
-        SendWith(House, "ButtonOpenSlot", House + "/Slot2/open_btn");
-        Assert.True(Shows("Unlock the previous slot first."));
-        Ok();
-
         SendWith(House, "ButtonOpenSlot", House + "/Slot1/open_btn");
         Assert.True(RunUntil(() => Text("PanelInfo/_okButton/Label") == "10", 2));
         Ok();
         Assert.True(RunUntil(() => Diamonds == "10" && !Active("PanelWait"), 3));
+    }
+
+    [Fact]
+    public void J16_UnlockingASlotTakesItsDiamondsAfterTheSlotBeforeIsOpenAndWithoutDiamondsLeadsToTheShop()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        OpenStorehouse("100002");
+        SendWith(House, "ButtonOpenSlot", House + "/Slot2/open_btn");
+        Assert.True(Shows("Unlock the previous slot first."));
+        Ok();
+        Assert.Equal("20", Diamonds);
+
+        UnlockSecondSlot();
         Assert.True(Active(House + "/Slot1/equip_btn") && !Active(House + "/Slot1/open_btn") && !Active(House + "/Slot1/unlock"));
 
         SendWith(House, "ButtonOpenSlot", House + "/Slot2/open_btn");
@@ -82,6 +91,7 @@ public class MonsterJobTests : IDisposable
         Ok();
         Assert.True(RunUntil(() => Active("PanelDemandShop"), 3));
         Assert.Equal("10", Diamonds);
+        Assert.True(Active(House + "/Slot2/open_btn"));
     }
 
     [Fact]
@@ -89,21 +99,24 @@ public class MonsterJobTests : IDisposable
     {
         using GameRun run = new GameRun(new GameServer());
         OpenStorehouse("100002");
+        UnlockSecondSlot();
         SendWith(House, "ButtonOpenSelectMonster", House + "/Slot1/equip_btn");
         Assert.True(Listed("PanelSelectMonster"));
         Assert.Equal("1 / 2", Text("PanelSelectMonster/pageShow"));
         PSelectMonsterView list = GameObject.Find("PanelSelectMonster/selectMonsterView").GetComponent<PSelectMonsterView>();
         Assert.Equal(11, list.listDatas.Count);
-        Assert.True(list.listDatas[0].is_nullCard && list.listDatas.Skip(1).All(d => !d.is_select));
-        Assert.Equal("bag_bg07", GameObject.Find("PanelSelectMonster/selectMonsterView/Item0/backGround").GetComponent<UISprite>().spriteName);
+        Assert.True(list.listDatas.All(d => !d.is_nullCard && !d.is_select));
 
-        Click("PanelSelectMonster", 3);
-        Assert.True(RunUntil(() => Text(House + "/power_obj") == "270" && !Active("PanelSelectMonster") && !Active("PanelWait"), 5));
-        Assert.Equal("00201", GameObject.Find(House + "/Slot1/icon").GetComponent<UISprite>().spriteName);
-        Assert.True(RunUntil(() => Globals.animalResouceNameList.SequenceEqual(new[] { "00101", "00201" }), 2));
+        Click("PanelSelectMonster", 0);
+        Assert.True(RunUntil(() => Text(House + "/power_obj") == "652" && !Active("PanelSelectMonster") && !Active("PanelWait"), 5));
+        Assert.Equal("00102", GameObject.Find(House + "/Slot1/icon").GetComponent<UISprite>().spriteName);
+        Assert.Equal("LV.20", Text(House + "/Slot1/lv_label"));
+        Assert.True(RunUntil(() => Globals.animalResouceNameList.SequenceEqual(new[] { "00101", "00102" }), 2));
 
         SendWith(House, "ButtonOpenSelectMonster", House + "/Slot1/equip_btn");
         Assert.True(Listed("PanelSelectMonster"));
+        Assert.True(GameObject.Find("PanelSelectMonster/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas[0].is_nullCard);
+        Assert.Equal("bag_bg07", GameObject.Find("PanelSelectMonster/selectMonsterView/Item0/backGround").GetComponent<UISprite>().spriteName);
         Click("PanelSelectMonster", 0);
         Assert.True(RunUntil(() => Text(House + "/power_obj") == "130" && !Active("PanelSelectMonster") && !Active("PanelWait"), 5));
         Assert.True(Active(House + "/Slot1/equip_btn") && !Active(House + "/Slot1/icon") && !Active(House + "/Slot1/lv_icon"));
@@ -118,8 +131,8 @@ public class MonsterJobTests : IDisposable
         SendWith(House, "ButtonOpenSelectMonster", House + "/Slot0/equip_btn");
         Assert.True(Listed("PanelSelectMonster", 1));
         Assert.DoesNotContain(GameObject.Find("PanelSelectMonster/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas, d => d.is_nullCard);
-        Click("PanelSelectMonster", 1);
-        Assert.True(RunUntil(() => Text(House + "/power_obj") == "360" && !Active("PanelSelectMonster") && !Active("PanelWait"), 5));
+        Click("PanelSelectMonster", 0);
+        Assert.True(RunUntil(() => Text(House + "/power_obj") == "522" && !Active("PanelSelectMonster") && !Active("PanelWait"), 5));
         Assert.Equal("00102", GameObject.Find(House + "/Slot0/icon").GetComponent<UISprite>().spriteName);
     }
 
@@ -128,13 +141,19 @@ public class MonsterJobTests : IDisposable
     {
         using GameRun run = new GameRun(new GameServer());
         OpenStorehouse("100002");
+        Click(House, 1);
+        Assert.True(RunUntil(() => Active("PanelHeroInfo"), 2));
+        Assert.Equal(new[] { "Flame Cub", "522", "Makes a brush jewel.", "LV 20 / 30" },
+            new[] { "_labelName", "_labelPower", "_labelSkill", "_labelLevel" }.Select(l => Text("PanelHeroInfo/" + l)));
+        Assert.Equal("skill_6", GameObject.Find("PanelHeroInfo/skillIcon").GetComponent<UISprite>().spriteName);
+        Send("PanelHeroInfo", "MiddleButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelHeroInfo") && Active(House), 2));
+
         Send(House, "ButtonMoveRightItem");
         Assert.True(RunUntil(() => Text(House + "/pageShow") == "2 / 2" && !GameObject.Find(House + "/selectMonsterView").GetComponent<Animation>().isPlaying, 2));
         Click(House, 3);
         Assert.True(RunUntil(() => Active("PanelHeroInfo"), 2));
-        Assert.Equal(new[] { "Flame Cub", "180", "Makes a brush jewel.", "LV 1 / 30" },
-            new[] { "_labelName", "_labelPower", "_labelSkill", "_labelLevel" }.Select(l => Text("PanelHeroInfo/" + l)));
-        Assert.Equal("skill_6", GameObject.Find("PanelHeroInfo/skillIcon").GetComponent<UISprite>().spriteName);
+        Assert.Equal(new[] { "Flame Cub", "180", "LV 1 / 30" }, new[] { "_labelName", "_labelPower", "_labelLevel" }.Select(l => Text("PanelHeroInfo/" + l)));
         Send("PanelHeroInfo", "MiddleButtonClose");
         Assert.True(RunUntil(() => !Active("PanelHeroInfo"), 2));
         Assert.Equal("2 / 2", Text(House + "/pageShow"));
@@ -147,17 +166,18 @@ public class MonsterJobTests : IDisposable
         OpenStorehouse("100002");
         Send(House, "ButtonSellMonster");
         Assert.True(Listed("PanelMonsterSell"));
-        Click("PanelMonsterSell", 0);
-        Click("PanelMonsterSell", 2);
+        Assert.Equal("1 / 2", Text("PanelMonsterSell/pageShow"));
+        Click("PanelMonsterSell", 1);
         Click("PanelMonsterSell", 3);
-        Click("PanelMonsterSell", 3);
+        Click("PanelMonsterSell", 4);
+        Click("PanelMonsterSell", 4);
         Assert.Equal("300", Text("PanelMonsterSell/sum_price"));
         Send("PanelMonsterSell", "ButtonSellMonster");
         Assert.True(Shows("Sold 2 monsters for 300 gold."));
         Ok();
-        Assert.True(RunUntil(() => Gold == "5300" && Text("PanelMonsterSell/pageShow") == "1 / 1" && !Active("PanelWait"), 3));
+        Assert.True(RunUntil(() => Gold == "5300" && Text("PanelMonsterSell/pageShow") == "1 / 2" && !Active("PanelWait"), 3));
         Assert.Equal("0", Text("PanelMonsterSell/sum_price"));
-        Assert.Equal(8, GameObject.Find("PanelMonsterSell/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas.Count);
+        Assert.Equal(9, GameObject.Find("PanelMonsterSell/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas.Count);
     }
 
     [Fact]
@@ -171,7 +191,7 @@ public class MonsterJobTests : IDisposable
         Assert.True(Shows("Select monsters to sell first."));
         Ok();
 
-        Click("PanelMonsterSell", 1);
+        Click("PanelMonsterSell", 2);
         Send("PanelMonsterSell", "ButtonSellMonster");
         Assert.True(Shows("Your selection includes a rare monster. Sell it anyway?"));
         Send("PanelInfo", "ButtonClose");
@@ -191,7 +211,7 @@ public class MonsterJobTests : IDisposable
         OpenStorehouse("100002");
         Send(House, "ButtonSellMonster");
         Assert.True(Listed("PanelMonsterSell"));
-        Click("PanelMonsterSell", 0);
+        Click("PanelMonsterSell", 1);
         Send("PanelMonsterSell", "ButtonSellMonster");
         Assert.True(Shows("Sold 1 monsters for 100 gold."));
         Send("PanelInfo", "ButtonClose");
@@ -204,10 +224,14 @@ public class MonsterJobTests : IDisposable
         Assert.True(Active("PanelMonsterSell") && !Active("PanelInfo"));
     }
 
+    static void OpenFusion()
+    {
+        Send(House, "ButtonFusionMonster");
+        Assert.True(RunUntil(() => Active("PanelMonsterFusion"), 2));
+    }
+
     static void PickMainCard(int cell)
     {
-        Send("PanelMonsterStoreHouse", "ButtonFusionMonster");
-        Assert.True(RunUntil(() => Active("PanelMonsterFusion"), 2));
         Send("PanelMonsterFusion", "ButtonFusionSlot");
         Assert.True(Listed("PanelFunsionSelectMonster", cell));
         Click("PanelFunsionSelectMonster", cell);
@@ -229,6 +253,7 @@ public class MonsterJobTests : IDisposable
     {
         using GameRun run = new GameRun(new GameServer());
         OpenStorehouse("100002");
+        OpenFusion();
         PickMainCard(2);
         Assert.Equal(new[] { "Lv.1", "1", "100" }, new[] { "Main/mainLevel", "levelFrom_label", "powerFrom_label" }.Select(l => Text("PanelMonsterFusion/" + l)));
         AddCards(0);
@@ -251,7 +276,8 @@ public class MonsterJobTests : IDisposable
     public void FusionTakesAtMostSixCardsAndFromLevelTwentyDoublesTheExpForADiamond()
     {
         using GameRun run = new GameRun(new GameServer());
-        OpenStorehouse("100004");
+        OpenStorehouse("100002");
+        OpenFusion();
         PickMainCard(1);
         Assert.Equal("Lv.20", Text("PanelMonsterFusion/Main/mainLevel"));
         AddCards(0, 1, 2, 3, 4, 5, 6);
@@ -270,33 +296,6 @@ public class MonsterJobTests : IDisposable
         Assert.Equal(new[] { "21", "4400", "19" }, new[] { Text("PanelMonsterLevelUp/level"), Gold, Diamonds });
     }
 
-    [Fact]
-    public void FusionWithoutMainCardMaterialsOrGoldIsRefusedAndTheLastLeadsToTheGoldShop()
-    {
-        using GameRun run = new GameRun(new GameServer());
-        OpenStorehouse("100003");
-        Send(House, "ButtonFusionMonster");
-        Assert.True(RunUntil(() => Active("PanelMonsterFusion"), 2));
-        Send("PanelMonsterFusion", "ButtonFusionAnimal");
-        Assert.True(Shows("Choose the monster to level up first."));
-        Ok();
-        Send("PanelMonsterFusion", "ButtonFusionSlot");
-        Assert.True(Listed("PanelFunsionSelectMonster", 1));
-        Click("PanelFunsionSelectMonster", 1);
-        Assert.True(RunUntil(() => !Active("PanelFunsionSelectMonster"), 2));
-        Send("PanelMonsterFusion", "ButtonFusionAnimal");
-        Assert.True(Shows("Choose the monsters to fuse into it first."));
-        Ok();
-
-        AddCards(0);
-        Assert.Equal("10", Text("PanelMonsterFusion/cost_lebal"));
-        Send("PanelMonsterFusion", "ButtonFusionAnimal");
-        Assert.True(Shows("Not enough gold."));
-        Ok();
-        Assert.True(RunUntil(() => Active("PanelGoldShop"), 3));
-        Assert.Equal("0", Gold);
-    }
-
     static void OpenShop()
     {
         Send(House, "ButtonPanelMonsterShop");
@@ -310,18 +309,48 @@ public class MonsterJobTests : IDisposable
         return RunUntil(() => { if (!Active("PanelInfo")) Send("PanelMonsterShop", button); return drawn(); }, 5);
     }
 
-    [Fact]
-    public void J21_EggLottoDrawsFiveThenOneCardForGoldAndWithoutGoldLeadsToTheGoldShop()
+    static void DrawFive()
     {
-        using GameRun run = new GameRun(new GameServer());
-        OpenStorehouse("100001");
         OpenShop();
-        Assert.Equal(3, GameObject.Find("PanelMonsterShop/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas.Count);
         Assert.True(Draw("ButtonFiveTime", () => Active("PanelGetCard")));
         Assert.Equal("500", Gold);
         Assert.True(RunUntil(() => GameObject.Find("PanelGetCard/grid").GetComponentsInChildren<PTakeCardItem>().Length == 5, 4));
         Assert.True(RunUntil(() => !Active("PanelGetCard"), 4));
+    }
 
+    [Fact]
+    public void FusionWithoutMainCardMaterialsOrGoldIsRefusedAndTheLastLeadsToTheGoldShop()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        OpenStorehouse("100002");
+        DrawFive();
+        Send("PanelMonsterShop", "ButtonClosePanelMonsterShop");
+        Assert.True(RunUntil(() => Active(House) && !Active("PanelMonsterShop") && !Active("PanelWait"), 3));
+        OpenFusion();
+        Send("PanelMonsterFusion", "ButtonFusionAnimal");
+        Assert.True(Shows("Choose the monster to level up first."));
+        Ok();
+        PickMainCard(1);
+        Send("PanelMonsterFusion", "ButtonFusionAnimal");
+        Assert.True(Shows("Choose the monsters to fuse into it first."));
+        Ok();
+
+        AddCards(0, 1, 2, 3, 4, 5);
+        Assert.Equal("600", Text("PanelMonsterFusion/cost_lebal"));
+        Send("PanelMonsterFusion", "ButtonFusionAnimal");
+        Assert.True(Shows("Not enough gold."));
+        Ok();
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 3));
+        Assert.Equal("500", Gold);
+    }
+
+    [Fact]
+    public void J21_EggLottoDrawsFiveCardsForGoldAndWithoutGoldLeadsToTheGoldShop()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        OpenStorehouse("100001");
+        DrawFive();
+        Assert.Equal(3, GameObject.Find("PanelMonsterShop/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas.Count);
         Assert.True(Draw("ButtonOneTime", () => Text("PanelInfo/_contentLabel") == "Not enough gold."));
         Ok();
         Assert.True(RunUntil(() => Active("PanelGoldShop"), 3));
@@ -343,7 +372,7 @@ public class MonsterJobTests : IDisposable
         Assert.Equal(13, GameObject.Find(House + "/selectMonsterView").GetComponent<PSelectMonsterView>().listDatas.Count);
         run.Boot();
 
-        OpenStorehouse("100004");
+        OpenStorehouse("100005");
         Assert.Equal("1 / 19", Text(House + "/pageShow"));
         OpenShop();
         Assert.True(Draw("ButtonOneTime", () => Text("PanelInfo/_contentLabel") == "Your monster storehouse is full. Sell or fuse some monsters first."));
@@ -357,8 +386,8 @@ public class MonsterJobTests : IDisposable
     public void ADrawTheServerCannotChargeShowsNotEnoughGold()
     {
         using GameRun run = new GameRun(new GameServer());
-        OpenStorehouse("100003");
-        OpenShop();
+        OpenStorehouse("100001");
+        DrawFive();
         PRoleManager.ModifyUserInfo(b => b.Gold = 1000);
         Assert.True(Draw("ButtonOneTime", () => Text("PanelInfo/_contentLabel") == "Not enough gold."));
         Assert.Equal("Info", Text("PanelInfo/_titleLabel"));
