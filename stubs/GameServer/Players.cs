@@ -32,7 +32,9 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, a better monster in the second slot.
+    // The Facebook stand-in's test users already play: levels, scores, a better monster (with secondExp) in the second
+    // slot (or in the storehouse, the slot closed, where secondSlot is 0), and bag more monsters taken in turn from
+    // the animals.
     void SeedTestPlayer(Player p, int i)
     {
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
@@ -45,8 +47,12 @@ public partial class GameServer
         p.LastMonsterSeq = seed("lastMonsterSeq");
         p.Gold += 2000;
         p.Rmb += 10;
-        p.SlotOpen[1] = true;
-        p.Slots[1] = AddCard(p, seed("animal")).Id;
+        p.SlotOpen[1] = seed("secondSlot") != 0;
+        Card second = AddCard(p, seed("animal"));
+        second.Exp = seed("secondExp");
+        if (p.SlotOpen[1]) p.Slots[1] = second.Id;
+        JsonNode[] animals = List("animals").ToArray();
+        for (int k = 0; k < seed("bag"); k++) AddCard(p, I(animals[k % animals.Length], "id"));
         p.Cards[0].Exp = RankExp(p.Cards[0].A)[2];
     }
 

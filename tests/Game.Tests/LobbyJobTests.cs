@@ -242,7 +242,7 @@ public class LobbyJobTests
         CloseLobbyPopups();
         Send("PanelLobbyMain", "ButtonInvite");
         Assert.True(RunUntil(() => Active("PanelInviteFriend") && !Active("PanelWait"), 3));
-        Assert.Equal(new[] { "Ben Carter", "Clara Diaz", "David Evans", "Emma Fischer" }, Rows<PInviteItem>("PanelInviteFriend/grid").Select(i => i.playerName.text));
+        Assert.Equal(new[] { "Ben Carter", "Clara Diaz", "David Evans", "Emma Fischer", "Finn Gray" }, Rows<PInviteItem>("PanelInviteFriend/grid").Select(i => i.playerName.text));
         Assert.Equal(new[] { "00201", "00301", "00102" }, new[] { 1, 2, 3 }.Select(n => GameObject.Find("PanelInviteFriend/Animal" + n).GetComponent<UISprite>().spriteName));
         Assert.Equal("0 / 10", Text("PanelInviteFriend/label"));
 
@@ -285,7 +285,7 @@ public class LobbyJobTests
         Assert.True(RunUntil(() => Active("PanelSelectItem") && !Active("PanelWait"), 3));
         Assert.False(Active("PanelSelectItem/invitetimespan"));
         Send("PanelSelectItem", "ButtonInvite");
-        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") == "70", 2));
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") == "75", 2));
         Assert.False(GameObject.Find("PanelSelectItem/buttoninvite").GetComponent<UIImageButton>().Enable);
         TimeSpan left = DateTime.Today.AddDays(1) - DateTime.Now;
         Assert.True(RunUntil(() => Text("PanelSelectItem/invitetimespan") != "", 1.5));
@@ -293,7 +293,7 @@ public class LobbyJobTests
         Assert.InRange((left - TimeSpan.Parse(shown.Length == 5 ? "00:" + shown : shown)).TotalSeconds, -3, 3);
 
         Send("PanelSelectItem", "ButtonInvite");
-        Assert.False(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") != "70", 1));
+        Assert.False(RunUntil(() => Text("PanelRmbShop/StrengthItem/FriendPoint") != "75", 1));
     }
 
     static string MissionText()
