@@ -13,6 +13,12 @@ public class ShopJobTests
     static readonly int[][] LuckyArcs = { new[] { 30, 3 }, new[] { 70, 2 }, new[] { 100, 1 }, new[] { 140, 3 }, new[] { 180, 2 },
         new[] { 220, 1 }, new[] { 260, 5 }, new[] { 290, 1 }, new[] { 320, 3 }, new[] { 360, 1 } };
 
+    // The item wheel's arcs (PPanelItemSpin.Awake): prize sprite by end angle, and the booster slot and stock it adds.
+    static readonly (int end, string sprite)[] ItemArcs = { (40, "itemspin_shuazi02"), (110, "itemspin_xingxing01"), (150, "itemspin_xingxing02"),
+        (220, "itemspin_haoyou10"), (260, "itemspin_haoyou20"), (290, "itemspin_haoyou30"), (360, "itemspin_shuazi01") };
+    static readonly Dictionary<string, (int slot, int count)> ItemPrizes = new Dictionary<string, (int, int)> {
+        ["itemspin_shuazi01"] = (5, 1), ["itemspin_shuazi02"] = (5, 2), ["itemspin_xingxing01"] = (6, 1), ["itemspin_xingxing02"] = (6, 2) };
+
     static int Number(string name) => int.Parse(Text("PanelRmbShop/" + name + "/Number"));
 
     // Logs in as a test user of the Facebook stand-in (an index of test_users.json).
@@ -34,18 +40,19 @@ public class ShopJobTests
         return answer;
     }
 
-    // The lobby's opening pop-ups (notices, weekly ranking, mission text) closed until the named panel is the one shown.
-    static void CloseLobbyPopupsUntil(string panel)
+    // The lobby's opening pop-ups (notices, weekly ranking, mission text) closed one by one, until the named panel
+    // shows or none is left.
+    static void CloseLobbyPopups(string until = null)
     {
-        for (int i = 0; i < 10 && !Active(panel); i++)
+        string[] popups = { "PanelNotice", "PanelWeekRanking", "PanelInfo" };
+        for (int i = 0; i < 10; i++)
         {
-            RunUntil(() => Active(panel) || Active("PanelNotice") || Active("PanelWeekRanking") || Active("PanelInfo"), 3);
-            if (Active(panel)) break;
-            if (Active("PanelNotice")) Send("PanelNotice", "ButtonClosePanel");
-            else if (Active("PanelWeekRanking")) Send("PanelWeekRanking", "ButtonClosePanel");
-            else if (Active("PanelInfo")) Send("PanelInfo", "ButtonOk");
+            RunUntil(() => (until != null && Active(until)) || popups.Any(Active), 2);
+            string shown = popups.FirstOrDefault(Active);
+            if ((until != null && Active(until)) || shown == null) break;
+            Send(shown, shown == "PanelInfo" ? "ButtonOk" : "ButtonClosePanel");
         }
-        Assert.True(RunUntil(() => Active(panel), 3));
+        if (until != null) Assert.True(RunUntil(() => Active(until), 3));
     }
 
     // A game played to the end as far as the server and the lobby see it: StageClear until the daily mission is
@@ -68,12 +75,15 @@ public class ShopJobTests
         Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
     }
 
-    static int PlateArc()
+    // The arc under the pointer once a wheel (PPlate) has stopped.
+    static T PlateArc<T>(string plate, IEnumerable<(int end, T value)> arcs)
     {
-        float z = GameObject.Find("PanelLucky/Plate").transform.rotation.eulerAngles.z;
+        float z = GameObject.Find(plate).transform.rotation.eulerAngles.z;
         int angle = ((int)Math.Round(z) % 360 + 360) % 360;
-        return LuckyArcs.First(a => angle < a[0])[1];
+        return arcs.First(a => angle < a.end).value;
     }
+
+    static int PlateArc() => PlateArc("PanelLucky/Plate", LuckyArcs.Select(a => (a[0], a[1])));
 
     [Fact]
     public void J11_MissionRewardSpinsTheWheelToTheServersOffsetAndTheDiamondRespinMultipliesIt()
@@ -81,7 +91,7 @@ public class ShopJobTests
         using GameRun run = new GameRun(new GameServer());
         LogInAs("100002");
         FinishDailyMissionAndReturnToLobby();
-        CloseLobbyPopupsUntil("PanelDailyMisson");
+        CloseLobbyPopups("PanelDailyMisson");
 
         Send("PanelDailyMisson", "ButtonReward");
         Assert.True(RunUntil(() => Active("PanelLucky"), 5));
@@ -104,5 +114,41 @@ public class ShopJobTests
         Assert.Equal(again, PlateArc());
         Assert.Equal(won * again, int.Parse(Text("PanelLucky/_labelNumberResult")));
         Assert.Equal(gold + won + won * again, Number("Gold"));
+    }
+
+    [Fact]
+    public void J12_ItemSpinIsFreeOnceThenCostsDiamondsStopsOnThePrizeAndRefreshesTheBoosters()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100002");
+        CloseLobbyPopups();
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
+        Assert.True(Active("PanelSelectItem/FreeSpin/Free"));
+        int diamonds = Number("Diamond");
+        int[] stock = new int[8];
+
+        Send("PanelSelectItem", "ButtonLottery");
+        Assert.True(RunUntil(() => Active("PanelItemSpin"), 5));
+        Assert.True(Active("PanelItemSpin/Buttons/ButtonFreeSpin"));
+        Assert.False(Active("PanelItemSpin/Buttons/ButtonDiamondSpin"));
+        foreach (int price in new[] { 0, 3 })
+        {
+            Send("PanelItemSpin", "ButtonSpin");
+            Assert.True(RunUntil(() => Active("PanelItemSpin/Over"), 15));
+            string prize = GameObject.Find("PanelItemSpin/Over/Item").GetComponent<UISprite>().spriteName;
+            Assert.Equal(PlateArc("PanelItemSpin/Plate", ItemArcs), prize);
+            if (ItemPrizes.TryGetValue(prize, out var won)) stock[won.slot] += won.count;
+            diamonds -= price;
+            Assert.Equal(diamonds, Number("Diamond"));
+            Assert.Equal("3", Text("PanelItemSpin/Buttons/ButtonDiamondSpin/Price"));
+            Assert.True(RunUntil(() => GameObject.Find("PanelItemSpin/Buttons/ButtonDiamondSpin").GetComponent<BoxCollider>().enabled, 5));
+        }
+
+        Send("PanelItemSpin", "ButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelItemSpin"), 2));
+        Assert.False(Active("PanelSelectItem/FreeSpin/Free"));
+        foreach (int slot in new[] { 5, 6 })
+            Assert.Equal(stock[slot] > 0 ? stock[slot].ToString() : null, Text("PanelSelectItem/Items/Item" + slot + "/_freeLabel"));
     }
 }
