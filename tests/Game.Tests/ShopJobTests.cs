@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using com.bravarex.pmg.proto.client;
 using Google.ProtocolBuffers;
 using UnityEngine;
@@ -39,6 +41,21 @@ public class ShopJobTests
         error = err;
         return answer;
     }
+
+    // A dialog's text, then its OK.
+    static string Confirm()
+    {
+        Assert.True(RunUntil(() => Active("PanelInfo"), 5));
+        string text = Text("PanelInfo/_contentLabel");
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => !Active("PanelInfo"), 2));
+        return text;
+    }
+
+    // A button handler that takes the pressed button, as NGUI passes it.
+    static void Press(string panel, string method, string button) => GameObject.Find(panel).SendMessage(method, GameObject.Find(button));
+
+    static void BuyGold(int offer) => Press("PanelGoldShop", "ButtonPayGoldShop", "PanelGoldShop/Item" + offer + "/ButtonBuy");
 
     // The lobby's opening pop-ups (notices, weekly ranking, mission text) closed one by one, until the named panel
     // shows or none is left.
@@ -150,5 +167,132 @@ public class ShopJobTests
         Assert.False(Active("PanelSelectItem/FreeSpin/Free"));
         foreach (int slot in new[] { 5, 6 })
             Assert.Equal(stock[slot] > 0 ? stock[slot].ToString() : null, Text("PanelSelectItem/Items/Item" + slot + "/_freeLabel"));
+    }
+
+    [Fact]
+    public void J22_GoldShopTurnsDiamondsIntoGoldAndTooFewDiamondsLeadToTheDiamondShop()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        Assert.Equal(new[] { "1000", "+0%", "10", "3000", "+5%", "28" },
+            new[] { 1, 2 }.SelectMany(i => new[] { "Count", "Discount", "Price" }.Select(l => Text("PanelGoldShop/Item" + i + "/" + l))));
+        Assert.Equal((20, 5000), (Number("Diamond"), Number("Gold")));
+
+        BuyGold(1);
+        Assert.Equal("Purchase complete!", Confirm());
+        Assert.Equal((10, 6000), (Number("Diamond"), Number("Gold")));
+
+        BuyGold(2);
+        Assert.Equal("Not enough diamonds. Buy some diamonds?", Confirm());
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Assert.Equal((10, 6000), (Number("Diamond"), Number("Gold")));
+    }
+
+    [Fact]
+    public void J23_DiamondShopShowsTheOffersAndTheUnpaidStoreEndsThePurchaseWithoutDiamonds()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        // The store's localised price of a product, as Google Play's item details give it, replaces the dollar price.
+        Send("PStoreHelper", "ProductReceiptDetailData", "diamond_60;0,99 €");
+        Send("PanelRmbShop", "ButtonPanelDemandShop");
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Assert.Equal(new[] { "60", "+0%", "0,99 €", "700", "+15%", "$10" },
+            new[] { 1, 3 }.SelectMany(i => new[] { "Number", "Discount", "Price" }.Select(l => Text("PanelDemandShop/grid/DiamondItem" + i + "/" + l))));
+
+        Press("PanelDemandShop", "ButtonBuyDiamond", "PanelDemandShop/grid/DiamondItem3/buyBtn");
+        Assert.True(RunUntil(() => Active("PanelWait"), 1));
+        Assert.Equal("The purchase failed.", Confirm());
+        Assert.False(Active("PanelWait"));
+        Assert.Equal(20, Number("Diamond"));
+    }
+
+    [Fact]
+    public void J23_ReceiptFedToTheStoreIsRefusedByTheServerConsumedAndGivesNoDiamonds()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelRmbShop", "ButtonPanelDemandShop");
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+
+        TextWriter console = Console.Out;
+        StringWriter log = new StringWriter();
+        Console.SetOut(log);
+        try
+        {
+            Press("PanelDemandShop", "ButtonBuyDiamond", "PanelDemandShop/grid/DiamondItem1/buyBtn");
+            var pending = (System.Collections.ICollection)typeof(PStoreManager).GetField("_queueStore", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(PStoreManager.Instance);
+            Assert.True(RunUntil(() => pending.Count > 0, 5));
+            Send("PStoreHelper", "ProductReceiptData", "{\"orderId\":\"GPA.1234-5678\",\"packageName\":\"com.example.monsters\",\"productId\":\"diamond_60\","
+                + "\"purchaseTime\":1765700000000,\"developerPayload\":\"payload\",\"purchaseToken\":\"token-1\"}");
+            Assert.Equal("The purchase failed.", Confirm());
+        }
+        finally { Console.SetOut(console); }
+        Assert.Contains("request.PurchaseTime : 1765700000000", log.ToString());
+        Assert.Contains("ConsumePurchase(\"GPA.1234-5678\")", log.ToString());
+        Assert.False(Active("PanelWait"));
+        Assert.Equal(20, Number("Diamond"));
+    }
+
+    [Fact]
+    public void J24_HeartShopTurnsDiamondsIntoHeartsAfterTheConfirmation()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/Time") == "+0", 2));
+        Send("PanelRmbShop/StrengthItem", "ButtonHeartShopPanel");
+        Assert.True(RunUntil(() => Active("PanelHeartShop"), 5));
+        Assert.Equal(("5", "5"), (Text("PanelHeartShop/HeartNum"), Text("PanelHeartShop/ButtonBuyHeart/Price")));
+
+        Send("PanelHeartShop", "ButtonBuyHeart");
+        Assert.Equal("Buy 5 hearts?", Confirm());
+        Assert.Equal("Purchase complete!", Confirm());
+        Assert.Equal(15, Number("Diamond"));
+        Assert.True(RunUntil(() => Text("PanelRmbShop/StrengthItem/Time") == "+5", 2));
+        Assert.Equal(10, PRoleManager.Instance.Heart.Heart);
+    }
+
+    [Fact]
+    public void WithoutEnoughDiamondsHeartsAndItemSpinsLeadToTheDiamondShopAndNothingIsSpent()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        for (int i = 0; i < 2; i++)
+        {
+            BuyGold(1);
+            Assert.Equal("Purchase complete!", Confirm());
+        }
+        Send("PanelGoldShop", "ButtonClosePanelGoldShop");
+        Assert.Equal(0, Number("Diamond"));
+
+        Send("PanelRmbShop/StrengthItem", "ButtonHeartShopPanel");
+        Assert.True(RunUntil(() => Active("PanelHeartShop"), 5));
+        Send("PanelHeartShop", "ButtonBuyHeart");
+        Assert.Equal("Not enough diamonds. Buy some diamonds?", Confirm());
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Send("PanelDemandShop", "ButtonClosePanelDemandShop");
+        Send("PanelHeartShop", "ButtonClosePanel");
+        Assert.Equal(5, PRoleManager.Instance.Heart.Heart);
+
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
+        Assert.False(Active("PanelSelectItem/FreeSpin/Free"));
+        Send("PanelSelectItem", "ButtonLottery");
+        Assert.True(RunUntil(() => Active("PanelItemSpin"), 5));
+        Assert.True(Active("PanelItemSpin/Buttons/ButtonDiamondSpin"));
+        Send("PanelItemSpin", "ButtonSpin");
+        Assert.Equal("Not enough diamonds. Buy some diamonds?", Confirm());
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Assert.False(Active("PanelItemSpin/Over"));
+        Assert.Equal(0, Number("Diamond"));
     }
 }
