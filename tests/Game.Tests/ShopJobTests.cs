@@ -134,6 +134,44 @@ public class ShopJobTests
     }
 
     [Fact]
+    public void LuckySpinSharePaysFriendPointsOnceAndTheRespinWithoutDiamondsLeadsToTheDiamondShop()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100002");
+        CloseLobbyPopups();
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        for (int i = 0; i < 2; i++)
+        {
+            BuyGold(1);
+            Assert.Equal("Purchase complete!", Confirm());
+        }
+        Send("PanelGoldShop", "ButtonClosePanelGoldShop");
+        Assert.Equal(0, Number("Diamond"));
+        FinishDailyMissionAndReturnToLobby();
+        CloseLobbyPopups("PanelDailyMisson");
+        Send("PanelDailyMisson", "ButtonReward");
+        Assert.True(RunUntil(() => Active("PanelLucky"), 5));
+        Send("PanelLucky", "ButtonSpin");
+        Assert.True(RunUntil(() => Active("PanelLucky/Button2"), 15));
+        string won = Text("PanelLucky/_labelNumberResult");
+        int friendPoints = int.Parse(Text("PanelRmbShop/StrengthItem/FriendPoint"));
+
+        Send("PanelLucky", "ButtonShare");
+        Assert.Equal("Shared successfully!", Confirm());
+        Assert.Equal(friendPoints + 10, int.Parse(Text("PanelRmbShop/StrengthItem/FriendPoint")));
+        Assert.False(GameObject.Find("PanelLucky/ButtonShare").GetComponent<BoxCollider>().enabled);
+        Assert.False(Active("PanelLucky/ButtonShare/Icon"));
+
+        Send("PanelLucky", "ButtonDiamondSpin");
+        Assert.Equal("Not enough diamonds. Buy some diamonds?", Confirm());
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Assert.Equal(0, Number("Diamond"));
+        Assert.Equal(won, Text("PanelLucky/_labelNumberResult"));
+        Assert.True(Active("PanelLucky/Button2/ButtonDiamondSpin"));
+    }
+
+    [Fact]
     public void J12_ItemSpinIsFreeOnceThenCostsDiamondsStopsOnThePrizeAndRefreshesTheBoosters()
     {
         using GameRun run = new GameRun(new GameServer());
