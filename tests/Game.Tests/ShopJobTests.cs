@@ -230,6 +230,25 @@ public class ShopJobTests
     }
 
     [Fact]
+    public void OpeningTheGoldShopFromTheBoosterScreenUnticksTheBoostersAndRefundsTheirGold()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
+        RunUntil(() => false, 0.2);
+        Send("PanelSelectItem/Items/Item1/Checkbox", "OnClick");
+        Assert.True(GameObject.Find("PanelSelectItem/Items/Item1").GetComponent<PItem>().isChecked);
+        Assert.Equal(5000 - 300, Number("Gold"));
+
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        Assert.False(GameObject.Find("PanelSelectItem/Items/Item1").GetComponent<PItem>().isChecked);
+        Assert.Equal(5000, Number("Gold"));
+    }
+
+    [Fact]
     public void J23_DiamondShopShowsTheOffersAndTheUnpaidStoreEndsThePurchaseWithoutDiamonds()
     {
         using GameRun run = new GameRun(new GameServer());
