@@ -12,8 +12,7 @@ using static GameRun;
 public class ShopJobTests
 {
     // The lucky wheel's arcs (PPanelLuckySpin.Awake), clockwise from 0: multiplier by end angle.
-    static readonly int[][] LuckyArcs = { new[] { 30, 3 }, new[] { 70, 2 }, new[] { 100, 1 }, new[] { 140, 3 }, new[] { 180, 2 },
-        new[] { 220, 1 }, new[] { 260, 5 }, new[] { 290, 1 }, new[] { 320, 3 }, new[] { 360, 1 } };
+    static readonly (int end, int beat)[] LuckyArcs = { (30, 3), (70, 2), (100, 1), (140, 3), (180, 2), (220, 1), (260, 5), (290, 1), (320, 3), (360, 1) };
 
     // The item wheel's arcs (PPanelItemSpin.Awake): prize sprite by end angle, and the booster slot and stock it adds.
     static readonly (int end, string sprite)[] ItemArcs = { (40, "itemspin_shuazi02"), (110, "itemspin_xingxing01"), (150, "itemspin_xingxing02"),
@@ -23,7 +22,7 @@ public class ShopJobTests
 
     static int Number(string name) => int.Parse(Text("PanelRmbShop/" + name + "/Number"));
 
-    // Logs in as a test user of the Facebook stand-in (an index of test_users.json).
+    // Logs in as a test user of the Facebook stand-in (an id of test_users.json).
     static void LogInAs(string user)
     {
         Environment.SetEnvironmentVariable("FB_TEST_USER", user);
@@ -100,7 +99,7 @@ public class ShopJobTests
         return arcs.First(a => angle < a.end).value;
     }
 
-    static int PlateArc() => PlateArc("PanelLucky/Plate", LuckyArcs.Select(a => (a[0], a[1])));
+    static int PlateArc() => PlateArc("PanelLucky/Plate", LuckyArcs);
 
     [Fact]
     public void J11_MissionRewardSpinsTheWheelToTheServersOffsetAndTheDiamondRespinMultipliesIt()
@@ -113,7 +112,7 @@ public class ShopJobTests
         Send("PanelDailyMisson", "ButtonReward");
         Assert.True(RunUntil(() => Active("PanelLucky"), 5));
         int level = PRoleManager.Instance.UserInfo.Level, gold = Number("Gold"), diamonds = Number("Diamond");
-        Assert.Equal((500 + 5 * level).ToString(), (int.Parse(Text("PanelLucky/_labelNumberBaseGold")) + int.Parse(Text("PanelLucky/_labelNumberLevelGold"))).ToString());
+        Assert.Equal(("500", (5 * level).ToString()), (Text("PanelLucky/_labelNumberBaseGold"), Text("PanelLucky/_labelNumberLevelGold")));
         Assert.Equal("?", Text("PanelLucky/_labelNumberBeat"));
 
         Send("PanelLucky", "ButtonSpin");
@@ -131,10 +130,11 @@ public class ShopJobTests
         Assert.Equal(again, PlateArc());
         Assert.Equal(won * again, int.Parse(Text("PanelLucky/_labelNumberResult")));
         Assert.Equal(gold + won + won * again, Number("Gold"));
+        Assert.Equal(diamonds - 1, Number("Diamond"));
     }
 
     [Fact]
-    public void LuckySpinSharePaysFriendPointsOnceAndTheRespinWithoutDiamondsLeadsToTheDiamondShop()
+    public void LuckySpinSharePaysFriendPointsAndTheRespinWithoutDiamondsLeadsToTheDiamondShop()
     {
         using GameRun run = new GameRun(new GameServer());
         LogInAs("100002");
