@@ -14,10 +14,10 @@ public class ShopJobTests
     // The lucky wheel's arcs (PPanelLuckySpin.Awake), clockwise from 0: multiplier by end angle.
     static readonly (int end, int beat)[] LuckyArcs = { (30, 3), (70, 2), (100, 1), (140, 3), (180, 2), (220, 1), (260, 5), (290, 1), (320, 3), (360, 1) };
 
-    // The item wheel's arcs (PPanelItemSpin.Awake): prize sprite by end angle, and the booster slot and stock it adds.
+    // The item wheel's arcs (PPanelItemSpin.Awake): prize sprite by end angle, and the booster (shop item id) and stock it adds.
     static readonly (int end, string sprite)[] ItemArcs = { (40, "itemspin_shuazi02"), (110, "itemspin_xingxing01"), (150, "itemspin_xingxing02"),
         (220, "itemspin_haoyou10"), (260, "itemspin_haoyou20"), (290, "itemspin_haoyou30"), (360, "itemspin_shuazi01") };
-    static readonly Dictionary<string, (int slot, int count)> ItemPrizes = new Dictionary<string, (int, int)> {
+    static readonly Dictionary<string, (int id, int count)> ItemPrizes = new Dictionary<string, (int, int)> {
         ["itemspin_shuazi01"] = (5, 1), ["itemspin_shuazi02"] = (5, 2), ["itemspin_xingxing01"] = (6, 1), ["itemspin_xingxing02"] = (6, 2) };
 
     static int Number(string name) => int.Parse(Text("PanelRmbShop/" + name + "/Number"));
@@ -179,7 +179,7 @@ public class ShopJobTests
         CloseLobbyPopups();
         Send("PanelLobbyMain", "ButtonPanelLobbyMain");
         Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
-        Assert.True(Active("PanelSelectItem/FreeSpin/Free"));
+        Assert.True(Active("PanelSelectItem/free"));
         int diamonds = Number("Diamond");
         int[] stock = new int[8];
 
@@ -193,7 +193,7 @@ public class ShopJobTests
             Assert.True(RunUntil(() => Active("PanelItemSpin/Over"), 15));
             string prize = GameObject.Find("PanelItemSpin/Over/Item").GetComponent<UISprite>().spriteName;
             Assert.Equal(PlateArc("PanelItemSpin/Plate", ItemArcs), prize);
-            if (ItemPrizes.TryGetValue(prize, out var won)) stock[won.slot] += won.count;
+            if (ItemPrizes.TryGetValue(prize, out var won)) stock[won.id] += won.count;
             diamonds -= price;
             Assert.Equal(diamonds, Number("Diamond"));
             Assert.Equal("3", Text("PanelItemSpin/Buttons/ButtonDiamondSpin/Price"));
@@ -202,9 +202,9 @@ public class ShopJobTests
 
         Send("PanelItemSpin", "ButtonClose");
         Assert.True(RunUntil(() => !Active("PanelItemSpin"), 2));
-        Assert.False(Active("PanelSelectItem/FreeSpin/Free"));
-        foreach (int slot in new[] { 5, 6 })
-            Assert.Equal(stock[slot] > 0 ? stock[slot].ToString() : null, Text("PanelSelectItem/Items/Item" + slot + "/_freeLabel"));
+        Assert.False(Active("PanelSelectItem/free"));
+        foreach (int id in new[] { 5, 6 })
+            Assert.Equal(stock[id] > 0 ? stock[id].ToString() : null, Text("PanelSelectItem/items/Item" + (id - 1) + "/unlock/free"));
     }
 
     [Fact]
@@ -238,13 +238,13 @@ public class ShopJobTests
         Send("PanelLobbyMain", "ButtonPanelLobbyMain");
         Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
         RunUntil(() => false, 0.2);
-        Send("PanelSelectItem/Items/Item1/Checkbox", "OnClick");
-        Assert.True(GameObject.Find("PanelSelectItem/Items/Item1").GetComponent<PItem>().isChecked);
+        Send("PanelSelectItem/items/Item0", "OnClick");
+        Assert.True(GameObject.Find("PanelSelectItem/items/Item0").GetComponent<PItem>().isChecked);
         Assert.Equal(5000 - 300, Number("Gold"));
 
         Send("PanelRmbShop", "ButtonPanelGoldShop");
         Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
-        Assert.False(GameObject.Find("PanelSelectItem/Items/Item1").GetComponent<PItem>().isChecked);
+        Assert.False(GameObject.Find("PanelSelectItem/items/Item0").GetComponent<PItem>().isChecked);
         Assert.Equal(5000, Number("Gold"));
     }
 
@@ -342,7 +342,7 @@ public class ShopJobTests
 
         Send("PanelLobbyMain", "ButtonPanelLobbyMain");
         Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
-        Assert.False(Active("PanelSelectItem/FreeSpin/Free"));
+        Assert.False(Active("PanelSelectItem/free"));
         Send("PanelSelectItem", "ButtonLottery");
         Assert.True(RunUntil(() => Active("PanelItemSpin"), 5));
         Assert.True(Active("PanelItemSpin/Buttons/ButtonDiamondSpin"));
