@@ -32,7 +32,7 @@ public partial class GameServer
         return p;
     }
 
-    // The Facebook stand-in's test users already play: levels, scores, games towards a free item spin, a better monster in the second slot.
+    // The Facebook stand-in's test users already play: levels, scores, a better monster in the second slot.
     void SeedTestPlayer(Player p, int i)
     {
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
@@ -43,12 +43,12 @@ public partial class GameServer
         p.WeekScore = p.HighScore / 2;
         p.LastWeekScore = p.HighScore * 3 / 4;
         p.LastMonsterSeq = seed("lastMonsterSeq");
-        p.FreeSpin = seed("freeSpin");
         p.Gold += 2000;
         p.Rmb += 10;
         p.SlotOpen[1] = true;
         p.Slots[1] = AddCard(p, seed("animal")).Id;
         p.Cards[0].Exp = RankExp(p.Cards[0].A)[2];
+        p.FreeSpin = cat["testPlayerFreeSpin"][i % cat["testPlayerFreeSpin"].AsArray().Count].GetValue<int>(); // games towards a free item spin
     }
 
     void SeedMail(Player p)
