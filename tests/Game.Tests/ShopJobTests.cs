@@ -208,6 +208,23 @@ public class ShopJobTests
     }
 
     [Fact]
+    public void TickingASpinOnlyBoosterWithoutStockAsksAndOpensTheItemSpinInstead()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelLobbyMain", "ButtonPanelLobbyMain");
+        Assert.True(RunUntil(() => Active("PanelSelectItem"), 5));
+        RunUntil(() => false, 0.2);
+        Send("PanelSelectItem/items/Item4", "OnClick");
+        Assert.Equal("Spend gold on an item spin?", Confirm());
+        Assert.True(RunUntil(() => Active("PanelItemSpin"), 5));
+        Assert.True(Active("PanelItemSpin/Buttons/ButtonDiamondSpin"));
+        Assert.False(GameObject.Find("PanelSelectItem/items/Item4").GetComponent<PItem>().isChecked);
+        Assert.Equal((20, 5000), (Number("Diamond"), Number("Gold")));
+    }
+
+    [Fact]
     public void J22_GoldShopTurnsDiamondsIntoGoldAndTooFewDiamondsLeadToTheDiamondShop()
     {
         using GameRun run = new GameRun(new GameServer());
@@ -294,6 +311,25 @@ public class ShopJobTests
         Assert.Contains("ConsumePurchase(\"GPA.1234-5678\")", log.ToString());
         Assert.False(Active("PanelWait"));
         Assert.Equal(20, Number("Diamond"));
+    }
+
+    [Fact]
+    public void TheHeadersShopButtonsCloseTheOtherShopFirst()
+    {
+        using GameRun run = new GameRun(new GameServer());
+        LogInAs("100004");
+        CloseLobbyPopups();
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        Send("PanelRmbShop", "ButtonPanelDemandShop");
+        Assert.True(RunUntil(() => Active("PanelDemandShop"), 5));
+        Assert.False(Active("PanelGoldShop"));
+        Send("PanelRmbShop", "ButtonPanelGoldShop");
+        Assert.True(RunUntil(() => Active("PanelGoldShop"), 5));
+        Assert.False(Active("PanelDemandShop"));
+        Send("PanelGoldShop", "ButtonClosePanelGoldShop");
+        Assert.True(RunUntil(() => !Active("PanelGoldShop"), 2));
+        Assert.True(Active("PanelLobbyMain"));
     }
 
     [Fact]
