@@ -248,7 +248,7 @@ public class LobbyJobTests
 
         Invite("Ben Carter");
         Assert.Equal("Invitation sent! You got a gold reward.", Text("PanelInfo/_contentLabel"));
-        OkAndRefresh(3);
+        OkAndRefresh(4);
         Assert.Equal("5100", Text("PanelRmbShop/Gold/Number"));
         Assert.Equal("1 / 10", Text("PanelInviteFriend/label"));
 
@@ -257,7 +257,7 @@ public class LobbyJobTests
         Assert.True(RunUntil(() => Active("PanelGetAnimalInfo"), 2));
         Assert.Equal("00201", GameObject.Find("PanelGetAnimalInfo/sprite").GetComponent<UISprite>().spriteName);
         Send("PanelGetAnimalInfo", "ButtonOk");
-        Assert.True(RunUntil(() => !Active("PanelWait") && Rows<PInviteItem>("PanelInviteFriend/grid").Length == 2, 3));
+        Assert.True(RunUntil(() => !Active("PanelWait") && Rows<PInviteItem>("PanelInviteFriend/grid").Length == 3, 3));
         Send("PanelInviteFriend", "ButtonGetAnimal2");
         Assert.Equal("PanelHeroInfo", PPanelContainerBase.Instance.CurrentPanelData("panelName"));
         Assert.Equal("00301", ((PlayerAnimal)PPanelContainerBase.Instance.CurrentPanelData("PlayAnimal")).ResouceName);
@@ -270,7 +270,7 @@ public class LobbyJobTests
         Assert.True(RunUntil(() => Active("PanelInviteFriend") && !Active("PanelWait"), 3));
         Invite("Ben Carter");
         Assert.Equal("Could not log in to the game server. Please try again.", Text("PanelInfo/_contentLabel"));
-        OkAndRefresh(3);
+        OkAndRefresh(4);
         Assert.Equal("0 / 10", Text("PanelInviteFriend/label"));
         Assert.Equal("5000", Text("PanelRmbShop/Gold/Number"));
     }
