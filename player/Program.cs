@@ -69,11 +69,24 @@ static class Program
         }
     }
 
+    // "<name or path>#<n>" picks the n-th active match in tree order (0 first), for objects of one name such as board cells.
     static GameObject Find(string name)
     {
-        GameObject go = GameObject.Find(name);
+        int hash = name.LastIndexOf('#');
+        GameObject go = hash > 0 && int.TryParse(name.Substring(hash + 1), out int n)
+            ? Engine.Roots.SelectMany(r => r.GetComponentsInChildren<Transform>()).Select(t => t.gameObject)
+                .Where(g => Matches(g, name.Substring(0, hash).Split('/'))).Skip(n).FirstOrDefault()
+            : GameObject.Find(name);
         if (go == null) throw new ArgumentException("no active object " + name);
         return go;
+    }
+
+    static bool Matches(GameObject go, string[] parts)
+    {
+        Transform t = go.transform;
+        for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
+            if (t == null || t.name != parts[i]) return false;
+        return true;
     }
 
     static void Print(GameObject go, int depth)
@@ -86,6 +99,10 @@ static class Program
         if (label != null) text += " text=\"" + (label.text ?? "").Replace("\n", "\\n") + "\"";
         UISprite sprite = go.GetComponent<UISprite>();
         if (sprite != null) text += " sprite=" + sprite.spriteName;
+        tk2dTextMesh mesh = go.GetComponent<tk2dTextMesh>();
+        if (mesh != null) text += " text=\"" + mesh.text + "\"";
+        tk2dBaseSprite sprite2d = go.GetComponent<tk2dBaseSprite>();
+        if (sprite2d != null) text += " sprite=" + sprite2d.spriteName;
         Console.WriteLine(text);
         foreach (Transform child in go.transform) Print(child.gameObject, depth + 1);
     }
