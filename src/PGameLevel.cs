@@ -505,15 +505,13 @@ public class PGameLevel : MonoBehaviour
                 int bosslevel = 0;
                 int prelease = 0;
                 // Killed monsters beyond MaxHadoukyuuNum - 1 are dropped before they are shown,
-                // starting from IsBoss level 0 and moving up. The IsBoss test reads
-                // monsterdata_list[j], where j is a position in the killed list, not a monster
-                // index.
+                // starting from IsBoss level 0 and moving up.
                 while (monsterbyround_killed.Count > PHeroActorBehaviour.MaxHadoukyuuNum - 1)
                 {
                     bool isfind = false;
                     for (int j = prelease; j < monsterbyround_killed.Count; j++)
                     {
-                        if (monsterdata_list[j].mostermaininfo.IsBoss == bosslevel)
+                        if (monsterdata_list[monsterbyround_killed[j]].mostermaininfo.IsBoss == bosslevel)
                         {
                             isfind = true;
                             prelease = j;
@@ -1485,7 +1483,7 @@ public class PGameLevel : MonoBehaviour
                 AddChooseArea(pa);
                 _is_begin_input = true;
             }
-            else if (pa.jewelType < JewelType.JT_BALLISTIC_BOMB)
+            else if (pa.jewelType <= JewelType.JT_BALLISTIC_BOMB)
             {
                 UseProp(pa.jewelType, pa);
             }

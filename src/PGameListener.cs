@@ -411,8 +411,8 @@ public class PGameListener : MonoBehaviour
     public void SetAddHarm(float fDuration,int num)
     {
         add_harm_check_time = fDuration;
-        // num is a percentage, so 25 becomes a rate of 0.25.
-        add_harmrate = num / 100.0f;
+        // num is a percentage increase, so 25 becomes a rate of 1.25.
+        add_harmrate = 1 + num / 100.0f;
         
         foreach (GameObject obj in PGameLevel.Instance.Heroactors)
         {
