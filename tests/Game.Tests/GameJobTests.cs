@@ -194,6 +194,18 @@ public class GameJobTests
     }
 
     [Fact]
+    public void KillingTheLastMonsterWinsAndEndsTheGameWithStageClear()
+    {
+        using GameRun run = new GameRun(Server());
+        StartLevel();
+        Level.CalcuateAttack(Level.monsterdata_list.Sum(m => m.mostermaininfo.Blood));
+        Assert.True(PPanelContainerGame.Instance.winTheGame);
+        Assert.Equal(GameStateType.GST_ENDGAME, Level.gameState);
+        Assert.Equal(Level.monsterdata_list.Count, PGameListener.Instance.LastAnimalPosition);
+        Assert.True(RunUntil(() => PGameListener.Instance.LastGameScore == PGameListener.Instance.GameScore, 3));
+    }
+
+    [Fact]
     public void J32_PauseStopsTheClockResumeGoesOnAndBackToLobbySendsNoStageClear()
     {
         using GameRun run = new GameRun(Server());
