@@ -100,6 +100,10 @@ static class Program
         if (sprite != null) text += " sprite=" + sprite.spriteName;
         UITexture texture = go.GetComponent<UITexture>();
         if (texture != null) text += " texture=" + (texture.mainTexture != null ? texture.mainTexture.name + " " + texture.mainTexture.width + "x" + texture.mainTexture.height : "none");
+        tk2dTextMesh mesh = go.GetComponent<tk2dTextMesh>();
+        if (mesh != null) text += " text=\"" + mesh.text + "\"";
+        tk2dBaseSprite sprite2d = go.GetComponent<tk2dBaseSprite>();
+        if (sprite2d != null) text += " sprite=" + sprite2d.spriteName;
         Console.WriteLine(text);
         foreach (Transform child in go.transform) Print(child.gameObject, depth + 1);
     }
