@@ -78,7 +78,19 @@ namespace UnityEngine
                 if (s != st && (mode == PlayMode.StopAll || s.layer == st.layer)) s.playing = false;
             st.playing = true;
             st.start = Time.time;
+            foreach (AnimationEvent e in st.clip != null ? st.clip.events : new AnimationEvent[0]) pending.Add((this, st, st.start, e));
             return true;
+        }
+        // The events of the clips being played, sent when the clip's time passes them (after Update, as Unity does).
+        static readonly List<(Animation anim, AnimationState state, float start, AnimationEvent ev)> pending = new List<(Animation, AnimationState, float, AnimationEvent)>();
+        internal static void SendEvents()
+        {
+            foreach (var p in pending.ToArray())
+            {
+                if (p.anim && p.state.playing && p.state.start == p.start && p.state.time < p.ev.time) continue;
+                pending.Remove(p);
+                if (p.anim && p.state.playing && p.state.start == p.start && p.anim.gameObject.activeInHierarchy) p.anim.gameObject.SendMessage(p.ev.functionName, p.ev.intParameter);
+            }
         }
         public void CrossFade(string name) => Play(name, PlayMode.StopSameLayer);
         public void Stop() { foreach (AnimationState s in States) s.playing = false; }

@@ -68,6 +68,7 @@ namespace UnityEngine
 					if (!b.destroyed && b.awoken && !b.started && b.enabled && b.go.activeInHierarchy) { b.started = true; Call(b, "Start"); }
 				while (Time.FixedStep()) Broadcast("FixedUpdate");
 				Broadcast("Update");
+				Animation.SendEvents();
 				foreach (Invocation i in invokes.OrderBy(i => i.due).ToArray())
 				{
 					if (!invokes.Contains(i) || Time.time < i.due) continue;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): Resources (text assets, prefab data, blank art placeholders).
+// Stand-in for the Unity engine (UnityEngine): Resources (text assets, prefab data, clip data, blank art placeholders).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,7 +41,12 @@ namespace UnityEngine
 			if (!loaded.TryGetValue(key, out Object o))
 			{
 				string ext = files.TryGetValue(key, out string file) ? Path.GetExtension(file).ToLowerInvariant() : null;
-				if (ext == ".json") o = PrefabData.Load(file)[0];
+				if (ext == ".json" && key.StartsWith("animation/"))
+				{
+					o = System.Text.Json.JsonSerializer.Deserialize<AnimationClip>(File.ReadAllText(file), new System.Text.Json.JsonSerializerOptions { IncludeFields = true });
+					o.name = Path.GetFileNameWithoutExtension(file);
+				}
+				else if (ext == ".json") o = PrefabData.Load(file)[0];
 				else if (textKinds.Contains(ext)) o = new TextAsset { name = Path.GetFileNameWithoutExtension(file), bytes = File.ReadAllBytes(file) };
 				else o = Placeholder(key, file == null ? Path.GetFileName(path) : Path.GetFileNameWithoutExtension(file), type, ext);
 				loaded[key] = o;

@@ -181,6 +181,18 @@ public class GameJobTests
     }
 
     [Fact]
+    public void AMonsterThatHasEnteredStrikesACellOfTheBoardWithItsSkill()
+    {
+        GameServer server = Server();
+        JsonNode cat = (JsonNode)typeof(GameServer).GetField("cat", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(server);
+        cat["monsters"][0]["monsterSkill"] = new JsonArray(1f, 0f, 0f, 0f, 0f);
+        using GameRun run = new GameRun(server);
+        StartLevel();
+        PMonsterActorBehaviour monster = GameObject.Find("MonsterWaitPoints/point0/MonsterActor(Clone)").GetComponent<PMonsterActorBehaviour>();
+        Assert.True(RunUntil(() => monster.monsterattack_by.transform.parent.GetComponent<PBlockArea>() != null, 4));
+    }
+
+    [Fact]
     public void ALinkShorterThanTheMinimumClearsNothing()
     {
         using GameRun run = new GameRun(Server());
