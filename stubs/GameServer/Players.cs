@@ -54,7 +54,7 @@ public partial class GameServer
         JsonNode[] animals = List("animals").ToArray();
         for (int k = 0; k < seed("bag"); k++) AddCard(p, I(animals[k % animals.Length], "id"));
         p.Cards[0].Exp = RankExp(p.Cards[0].A)[2];
-        p.FreeSpin = cat["testPlayerFreeSpin"][i % cat["testPlayerFreeSpin"].AsArray().Count].GetValue<int>(); // games towards a free item spin
+        p.FreeSpin = seed("freeSpin"); // games towards a free item spin
     }
 
     void SeedMail(Player p)
