@@ -133,4 +133,93 @@ public class ResultJobTests
         Assert.True(RunUntil(() => Text("PanelRmbShop/Gold/Number") == PRoleManager.Instance.UserInfo.Gold.ToString(), 3));
         Assert.True(PRoleManager.Instance.UserInfo.Gold > oldGold + 500);
     }
+
+    [Fact]
+    public void J35_ALevelUpWithoutPassedFriendsShowsPanelLevelUpWithTheLevelsGoldThenTheLobby()
+    {
+        using GameRun run = Start("100005");
+        PlayLevel(0);
+        Assert.True(RunUntil(() => Active("PanelBattleResult"), 5));
+        Assert.False(Active("PanelRefreshScore") || Active("PanelMonsterInfo"));
+        Send("PanelBattleResult", "ButtonReady");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Expression" && Active("PanelLevelUp"), 10));
+        Assert.Equal(new[] { "8", "1600" }, new[] { "_numberLevel", "_numberGold" }.Select(n => Text("PanelLevelUp/" + n + "/Number")));
+        Assert.False(Active("PanelRankUP"));
+        Send("PanelLevelUp", "ButtonOk");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Text("PanelRmbShop/Rank/Number") == "8", 10));
+    }
+
+    // The shares of the result chain and the Expression scene: each posts a feed through the Facebook stand-in, and the
+    // boss and rank-up shares are rewarded by the server.
+    [Fact]
+    public void J36_TheBestScoreBossAndRankUpSharesPostFeedsAndTheServerRewardsThem()
+    {
+        using GameRun run = Start("100003");
+        PlayLevel(1000);
+        Assert.True(PGameLevel.Instance.NowMonsterIndex > 6);
+        Assert.True(RunUntil(() => Active("PanelRefreshScore"), 5));
+        Send("UI Root", "ButtonRefreshScoreShare");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 3));
+        Assert.False(GameObject.Find("PanelRefreshScore/_ButtonShare").GetComponent<BoxCollider>().enabled);
+        Send("PanelInfo", "ButtonOk");
+        Send("UI Root", "ButtonRefreshScoreOK");
+
+        Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 20));
+        // The server's gold, already holding this game's, plus the boss share's 200.
+        int gold = PRoleManager.Instance.UserInfo.Gold + Number("PanelBattleResult/gold");
+        Send("PanelMonsterInfo", "ButtonShare");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 5));
+        Assert.Equal(gold + 200, PRoleManager.Instance.UserInfo.Gold);
+        Assert.False(Active("PanelMonsterInfo/_icon"));
+        Send("PanelInfo", "ButtonOk");
+        while (RunUntil(() => Active("PanelMonsterInfo"), 3)) Send("PanelMonsterInfo", "ButtonClose");
+        Assert.True(RunUntil(() => !Active("PanelLastMonster"), 5));
+
+        Send("PanelBattleResult", "ButtonClose");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Expression" && Active("PanelRankUP"), 10));
+        Assert.True(RunUntil(() => Text("PanelRankUP/otherObj/name") != "", 2));
+        int friendPoint = PRoleManager.Instance.UserInfo.FriendPoint;
+        Send("PanelRankUP", "ButtonShowOff");
+        Assert.True(RunUntil(() => Active("PanelInfo"), 3));
+        Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => PRoleManager.Instance.UserInfo.FriendPoint == friendPoint + 10 * PRoleManager.RankUp().Count, 5));
+        Assert.False(GameObject.Find("PanelRankUP/showoff_btn").GetComponent<BoxCollider>().enabled);
+    }
+
+    // J37: the ad plugins start with the managers; the rating prompt comes with the third result and its second button
+    // rates: the server's reward, then the market.
+    [Fact]
+    public void J37_AdPluginsStartWithTheGameAndTheThirdResultsRatingPromptRewardsAndOpensTheMarket()
+    {
+        StringWriter log = new StringWriter();
+        TextWriter stdout = Console.Out;
+        Console.SetOut(log);
+        try
+        {
+            using GameRun run = Start("100004");
+            string start = log.ToString();
+            Assert.True(GameObject.Find("PAdManagerHelper") != null);
+            foreach (string call in new[] { "InMobiAndroid.initialize(", "MetapsPluginAndroid.SendAction(", "TapjoyPlugin.SetCallbackHandler(PAdManagerHelper)", "TapjoyPlugin.RequestTapjoyConnect(" })
+                Assert.Contains(call, start);
+            for (int game = 1; game <= 3; game++)
+            {
+                PlayLevel(0);
+                Assert.True(RunUntil(() => Active("PanelBattleResult"), 5));
+                if (game < 3)
+                {
+                    Assert.DoesNotContain("DIALOG", log.ToString());
+                    Send("PanelBattleResult", "ButtonClose");
+                    Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain") && !Active("PanelWait"), 10));
+                }
+            }
+            System.Text.RegularExpressions.Match dialog = System.Text.RegularExpressions.Regex.Match(log.ToString(), "DIALOG (\\d+) .*1=\"Rate now\"");
+            Assert.True(dialog.Success);
+            int gold = PRoleManager.Instance.UserInfo.Gold;
+            Send("PPlatformHelper", "AlertDialog", "99;1");
+            Send("PPlatformHelper", "AlertDialog", dialog.Groups[1].Value + ";1");
+            Assert.True(RunUntil(() => log.ToString().Contains("OpenMarket(\"market://details?id=com.example.monstergame\")"), 5));
+            Assert.Equal(gold + 500, PRoleManager.Instance.UserInfo.Gold);
+        }
+        finally { Console.SetOut(stdout); }
+    }
 }
