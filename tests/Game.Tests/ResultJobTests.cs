@@ -222,4 +222,29 @@ public class ResultJobTests
         }
         finally { Console.SetOut(stdout); }
     }
+
+    // The Expression scene as PPanelBattleResult.OpenNextScene opens it: a new level and passed friends chain the rank-up
+    // (registered under the name PanelRankUP that the code runs) after the level-up; with neither it goes to the lobby.
+    [Fact]
+    public void ExpressionChainsTheRankUpAfterTheLevelUpAndWithNothingToShowGoesToTheLobby()
+    {
+        using GameRun run = Start("100001");
+        UserInfo old = PRoleManager.Instance.UserInfo;
+        PRoleManager.ModifyUserInfo(b => b.WeekScore = 40000);
+        PSceneManager.OpenExpressionScene(old.ToBuilder().SetLevel(old.Level + 1).SetWeekScore(40000).Build());
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Expression" && Active("PanelLevelUp"), 10));
+        Assert.False(Active("PanelRankUP"));
+        Send("PanelLevelUp", "ButtonOk");
+        Assert.True(RunUntil(() => Active("PanelRankUP") && Text("PanelRankUP/otherObj/name") == "Emma Fischer", 3));
+        Assert.False(Active("PanelLevelUp"));
+        Assert.Equal(new[] { "Anna Berg", "3", "40000" }, new[] { "name", "rank", "score" }.Select(n => Text("PanelRankUP/selfObj/" + n)));
+        Assert.True(RunUntil(() => Text("PanelRankUP/otherObj/name") == "Ben Carter", 6));
+        Assert.Equal("2", Text("PanelRankUP/selfObj/rank"));
+        Send("PanelRankUP", "ButtonClose");
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
+
+        PSceneManager.OpenExpressionScene(PRoleManager.Instance.UserInfo);
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Expression", 10));
+        Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
+    }
 }
