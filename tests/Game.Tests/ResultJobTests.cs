@@ -79,10 +79,18 @@ public class ResultJobTests
         finally { Environment.SetEnvironmentVariable("FB_TEST_USER", null); }
     }
 
+    // The result panel, after the daily mission's "clear" dialog when this game finished the mission.
+    static void BattleResult()
+    {
+        Assert.True(RunUntil(() => Active("PanelBattleResult") || Active("PanelInfo"), 5));
+        if (Active("PanelInfo")) Send("PanelInfo", "ButtonOk");
+        Assert.True(RunUntil(() => Active("PanelBattleResult"), 5));
+    }
+
     static int Number(string path) => int.Parse(Text(path));
 
     [Fact]
-    public void J34_AWonLevelShowsBestScoreCardsLastMonsterResultAndBossesThenPassedFriendsLeadToTheRankUp()
+    public void J34_ALevelPlayedPastTheStoredMonsterShowsBestScoreCardsResultAndBossesThenPassedFriendsLeadToTheRankUp()
     {
         using GameRun run = Start("100003");
         int oldBest = PRoleManager.Instance.UserInfo.HighScore, oldGold = PRoleManager.Instance.UserInfo.Gold;
@@ -94,6 +102,7 @@ public class ResultJobTests
         Assert.True(RunUntil(() => Active("PanelRefreshScore"), 5));
         int best = Number("PanelRefreshScore/score");
         Assert.True(best > oldBest);
+        Assert.False(Active("PanelTakeCard"));
         Send("UI Root", "ButtonRefreshScoreOK");
         Assert.True(RunUntil(() => Active("PanelTakeCard/grid/TakeCardItem(Clone)"), 5));
         if (won) Assert.True(RunUntil(() => Active("PanelLastMonster"), 10));
@@ -139,7 +148,7 @@ public class ResultJobTests
     {
         using GameRun run = Start("100005");
         PlayLevel(0);
-        Assert.True(RunUntil(() => Active("PanelBattleResult"), 5));
+        BattleResult();
         Assert.False(Active("PanelRefreshScore") || Active("PanelMonsterInfo"));
         Send("PanelBattleResult", "ButtonReady");
         Assert.True(RunUntil(() => Application.loadedLevelName == "Expression" && Active("PanelLevelUp"), 10));
@@ -204,7 +213,7 @@ public class ResultJobTests
             for (int game = 1; game <= 3; game++)
             {
                 PlayLevel(0);
-                Assert.True(RunUntil(() => Active("PanelBattleResult"), 5));
+                BattleResult();
                 if (game < 3)
                 {
                     Assert.DoesNotContain("DIALOG", log.ToString());
