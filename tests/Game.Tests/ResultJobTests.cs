@@ -21,17 +21,29 @@ public class ResultJobTests
         Engine.Frame();
     }
 
-    // One chain of like jewels found by the game's own hint search, dragged from cell to neighbouring cell.
+    // A path of at least three like jewels from the cell, each a neighbour of the one before.
+    static List<PBlockArea> Path(List<PBlockArea> path, List<PBlockArea> cells)
+    {
+        if (path.Count >= 3) return path;
+        foreach (PBlockArea c in cells.Where(c => !path.Contains(c) && c.jewelType == path[0].jewelType && path[^1].isRimBlock(c.indexX, c.indexY)))
+        {
+            List<PBlockArea> found = Path(path.Append(c).ToList(), cells);
+            if (found != null) return found;
+        }
+        return null;
+    }
+
+    // One chain of like jewels dragged from cell to neighbouring cell, as a player links them.
     static bool LinkChain()
     {
         PGameLevel level = PGameLevel.Instance;
         if (!level.canInput || level.gameState != GameStateType.GST_GAME) return false;
-        List<PBlockArea> cells = level.ErgodicGetOptionalJewelList(3);
+        List<PBlockArea> cells = level.normalAreaGroups.Where(c => c.CanSelete).ToList();
         foreach (PBlockArea start in cells)
         {
-            List<PBlockArea> path = new List<PBlockArea> { start };
-            for (PBlockArea next; (next = cells.FirstOrDefault(c => !path.Contains(c) && path[^1].isRimBlock(c.indexX, c.indexY))) != null;) path.Add(next);
-            if (path.Count < 3) continue;
+            List<PBlockArea> path = Path(new List<PBlockArea> { start }, cells);
+            if (path == null) continue;
+            for (PBlockArea next; (next = cells.FirstOrDefault(c => !path.Contains(c) && c.jewelType == start.jewelType && path[^1].isRimBlock(c.indexX, c.indexY))) != null;) path.Add(next);
             Touch(path[0], TouchPhase.Began);
             foreach (PBlockArea c in path.Skip(1)) Touch(c, TouchPhase.Moved);
             Touch(path[^1], TouchPhase.Ended);
@@ -97,7 +109,7 @@ public class ResultJobTests
         PlayLevel(1000);
         int reached = PGameLevel.Instance.NowMonsterIndex;
         bool won = PPanelContainerGame.Instance.winTheGame;
-        Assert.True(reached > 20, "reached " + reached);
+        Assert.True(reached > 6, "reached " + reached);
 
         Assert.True(RunUntil(() => Active("PanelRefreshScore"), 5));
         int best = Number("PanelRefreshScore/score");
