@@ -57,8 +57,8 @@ public class ResultJobTests
         return true;
     }
 
-    // Signs in the given test user (J01), starts a level from the lobby (J29/J30) and plays it to its end, linking
-    // chains while it lets (chains: how many at most), until StageClear has been sent.
+    // Starts a level from the lobby (J29/J30) and plays it to its end, linking chains while it lets (chains: how many at
+    // most), until StageClear has been sent.
     static void PlayLevel(int chains)
     {
         Send("PanelLobbyMain", "ButtonPanelLobbyMain");
@@ -78,6 +78,7 @@ public class ResultJobTests
         Assert.Equal(GameStateType.GST_ENDGAME, PGameLevel.Instance.gameState);
     }
 
+    // Signs in the given Facebook test user (J01) and lets the lobby's opening panels come up.
     static GameRun Start(string user)
     {
         Environment.SetEnvironmentVariable("FB_TEST_USER", user);
