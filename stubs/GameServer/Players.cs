@@ -40,7 +40,7 @@ public partial class GameServer
         Func<string, int> seed = key => { JsonArray a = cat["testPlayers"][key].AsArray(); return a[i % a.Count].GetValue<int>(); };
         JsonArray levels = cat["levels"].AsArray();
         p.Level = seed("level");
-        p.Exp = levels[p.Level - 2][1].GetValue<int>() + cat["testPlayerExp"][i % cat["testPlayerExp"].AsArray().Count].GetValue<int>(); // past the level's threshold
+        p.Exp = levels[p.Level - 2][1].GetValue<int>() + seed("exp"); // past the level's threshold
         p.HighScore = seed("highScore");
         p.WeekScore = p.HighScore / 2;
         p.LastWeekScore = p.HighScore * 3 / 4;

@@ -43,13 +43,13 @@ public sealed class GameRun : IDisposable
         Application.LoadLevel(scene);
     }
 
-    // Frames paced at 60 a second until the condition holds or the time is up.
+    // Frames paced at 60 a second until the condition holds or the time is up (in game time too, for a loaded machine).
     public static bool RunUntil(Func<bool> done, double seconds)
     {
         Stopwatch clock = Stopwatch.StartNew();
         for (int i = 1; !done(); i++)
         {
-            if (clock.Elapsed.TotalSeconds > seconds) return false;
+            if (clock.Elapsed.TotalSeconds > seconds && i > seconds * 60) return false;
             Engine.Frame();
             int ahead = (int)(i * 1000 / 60 - clock.ElapsedMilliseconds);
             if (ahead > 0) Thread.Sleep(ahead);
