@@ -262,9 +262,13 @@ public class GameJobTests
     {
         StartLevel();
         Link(WaitForChain(3));
-        float boosted = PGameListener.Instance.GameScore * (1f + Level.powerofscore / 1000f);
-        PRoleManager.ModifyUserInfo(b => b.WeekScore = (int)(boosted / 0.8f));
-        Assert.True(RunUntil(() => Level.gameState == GameStateType.GST_GAMEENDBUY, 10));
+        // The week's score follows the game's (hero hits still landing add to it) until the offer is decided.
+        Assert.True(RunUntil(() =>
+        {
+            float boosted = PGameListener.Instance.GameScore * (1f + Level.powerofscore / 1000f);
+            if (PRoleManager.Instance.UserInfo.WeekScore != (int)(boosted / 0.8f)) PRoleManager.ModifyUserInfo(b => b.WeekScore = (int)(boosted / 0.8f));
+            return Level.gameState == GameStateType.GST_GAMEENDBUY;
+        }, 10));
         Assert.True(Active("PanelTimeOutProp"));
     }
 
