@@ -286,8 +286,9 @@ public partial class GameServer
                 };
                 foreach (BuffItem buff in buffs.Values) b.BuffItemList.Add(buff);
                 foreach (Card c in Equipped(p)) b.PlayerHeroList.Add(new PlayerHero.Builder { ResouceName = (string)c.A["res"], Power = CardPower(c), Skill = SkillOf(c.A) }.Build());
+                // A new player's first game (exp 0) is the guided one: no friend lends a hero there.
                 Player[] friends = p.Friends.Where(byFacebook.ContainsKey).Select(id => byFacebook[id]).ToArray();
-                if (friends.Length > 0)
+                if (friends.Length > 0 && p.Exp > 0)
                 {
                     Player f = friends[random.Next(friends.Length)];
                     Card best = Best(f);
