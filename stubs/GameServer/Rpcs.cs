@@ -17,7 +17,12 @@ public partial class GameServer
                 UserLoginRequest r = UserLoginRequest.ParseFrom(a);
                 if (string.IsNullOrEmpty(r.FacebookId)) throw new RpcError(Invalid);
                 Player p;
-                if (!byFacebook.TryGetValue(r.FacebookId, out p)) SeedMail(p = NewPlayer(r.FacebookId, r.NickName));
+                if (!byFacebook.TryGetValue(r.FacebookId, out p))
+                {
+                    SeedMail(p = NewPlayer(r.FacebookId, r.NickName));
+                    // A player new to the server also gets the starter bag: the guide's fusion feeds one of them to the first card.
+                    foreach (JsonNode id in cat["start"]["bag"].AsArray()) AddCard(p, id.GetValue<int>());
+                }
                 p.Token = Guid.NewGuid().ToString("N");
                 Refresh(p);
                 UserLoginResponse.Builder b = new UserLoginResponse.Builder
