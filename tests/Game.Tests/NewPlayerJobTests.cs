@@ -13,7 +13,7 @@ public class NewPlayerJobTests : IDisposable
     public void Dispose() => Environment.SetEnvironmentVariable("FB_TEST_USER", null);
 
     // The guide's intro with this text at this step, then its button.
-    static void Ok(int text, int step, double read = 0)
+    static void Ok(int text, int step, double read = 1)
     {
         Assert.True(RunUntil(() => PGuideManager.GuideIndex == step && Text("PanelIntroduce/info") == PLanguageManager.TextByKeyAndValue(text) && !Active("PanelWait"), 20), "intro " + text + " at step " + step);
         RunUntil(() => false, read);
