@@ -17,7 +17,12 @@ public partial class GameServer
                 UserLoginRequest r = UserLoginRequest.ParseFrom(a);
                 if (string.IsNullOrEmpty(r.FacebookId)) throw new RpcError(Invalid);
                 Player p;
-                if (!byFacebook.TryGetValue(r.FacebookId, out p)) SeedMail(p = NewPlayer(r.FacebookId, r.NickName));
+                if (!byFacebook.TryGetValue(r.FacebookId, out p))
+                {
+                    SeedMail(p = NewPlayer(r.FacebookId, r.NickName));
+                    // A player new to the server also gets the starter bag: the guide's fusion feeds one of them to the first card.
+                    foreach (JsonNode id in cat["start"]["bag"].AsArray()) AddCard(p, id.GetValue<int>());
+                }
                 p.Token = Guid.NewGuid().ToString("N");
                 Refresh(p);
                 UserLoginResponse.Builder b = new UserLoginResponse.Builder
@@ -286,8 +291,9 @@ public partial class GameServer
                 };
                 foreach (BuffItem buff in buffs.Values) b.BuffItemList.Add(buff);
                 foreach (Card c in Equipped(p)) b.PlayerHeroList.Add(new PlayerHero.Builder { ResouceName = (string)c.A["res"], Power = CardPower(c), Skill = SkillOf(c.A) }.Build());
+                // A new player's first game (exp 0) is the guided one: no friend lends a hero there.
                 Player[] friends = p.Friends.Where(byFacebook.ContainsKey).Select(id => byFacebook[id]).ToArray();
-                if (friends.Length > 0)
+                if (friends.Length > 0 && p.Exp > 0)
                 {
                     Player f = friends[random.Next(friends.Length)];
                     Card best = Best(f);
