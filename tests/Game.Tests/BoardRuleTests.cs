@@ -39,7 +39,7 @@ public class BoardRuleTests
     [Fact]
     public void TouchesLinkOnlyNeighboursOfTheFirstJewelsColourAndLongLinksLeaveBombs()
     {
-        using GameRun run = new GameRun(Server());
+        using GameRun run = new GameRun(Server(monsterSkills: false));
         StartLevel();
         int x = FreeColumn();
 
@@ -79,7 +79,7 @@ public class BoardRuleTests
     [Fact]
     public void TheScoreGrowsWithTheSquareOfTheLinkAndTenPercentAComboStep()
     {
-        using GameRun run = new GameRun(Server());
+        using GameRun run = new GameRun(Server(monsterSkills: false));
         StartLevel();
         int x = FreeColumn();
         Paint(ColumnAndTurn(x, 3));
@@ -108,7 +108,7 @@ public class BoardRuleTests
     [Fact]
     public void TappedPropsFireTheRadBombTheBallisticPropsFeverAndTheAddHarmPropRaisesHeroDamage()
     {
-        using GameRun run = new GameRun(Server());
+        using GameRun run = new GameRun(Server(monsterSkills: false));
         StartLevel();
         int x = FreeColumn();
         Paint(ColumnAndTurn(x, Globals.checkRadBomb));
@@ -142,7 +142,7 @@ public class BoardRuleTests
     [Fact]
     public void DamageKillingMoreMonstersThanTheRoomHoldsKeepsTheBossesAmongThoseShown()
     {
-        using GameRun run = new GameRun(Server());
+        using GameRun run = new GameRun(Server(monsterSkills: false));
         StartLevel();
         // Enough to kill the first monster and the seven after it (two bosses among them).
         List<GameObject> room = Level.CalcuateAttack(Level.monsterdata_list.Take(8).Sum(m => m.mostermaininfo.Blood) + 1);

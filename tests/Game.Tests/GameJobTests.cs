@@ -11,12 +11,14 @@ using static GameRun;
 // The game jobs J29-J33: boosters and start, the level set-up, play, pause, time up.
 public class GameJobTests
 {
-    // A server whose levels last the given seconds (the catalogue's 60 s makes a full level slow).
-    public static GameServer Server(int gameTime = 60)
+    // A server whose levels last the given seconds (the catalogue's 60 s makes a full level slow), its monsters' skills
+    // left out where a test needs the board to stay as it makes it.
+    public static GameServer Server(int gameTime = 60, bool monsterSkills = true)
     {
         GameServer server = new GameServer();
         JsonNode cat = (JsonNode)typeof(GameServer).GetField("cat", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(server);
         cat["game"]["gameTime"] = gameTime;
+        if (!monsterSkills) foreach (JsonNode m in cat["monsters"].AsArray()) m["monsterSkill"] = new JsonArray(0f, 0f, 0f, 0f, 0f);
         return server;
     }
 
