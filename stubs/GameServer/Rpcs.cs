@@ -317,7 +317,9 @@ public partial class GameServer
                 }.Build();
             },
             // The score earns a level bonus of 1% a level; exp and gold are added and the level follows the levels table.
-            // Each boss position (ending in 3, 6 or 9) reached for the first time gives a monster card.
+            // Each boss position (ending in 3, 6 or 9) reached for the first time gives a monster card, and each
+            // position ending in 3, 6, 9 or 0 reached for the first time the gold the result shows for it
+            // (PGameManager.MonsterReward: 1000 at one ending in 0, else 500).
             ["StageClear"] = (p, a) =>
             {
                 StageClearRequest r = StageClearRequest.ParseFrom(a);
@@ -333,6 +335,9 @@ public partial class GameServer
                 for (int pos = p.LastMonsterSeq + 1; pos <= r.LastMonsterSeq && p.Cards.Count < C("bagSize"); pos++)
                     if (pos % 10 == 3 || pos % 10 == 6 || pos % 10 == 9)
                         b.PlayerAnimalList.Add(ToPlayerAnimal(p, AddCard(p, pool[random.Next(pool.Count)].GetValue<int>())));
+                for (int pos = Math.Max(0, p.LastMonsterSeq) + 1; pos <= r.LastMonsterSeq; pos++)
+                    if (pos % 10 == 0 || pos % 10 == 3 || pos % 10 == 6 || pos % 10 == 9)
+                        p.Gold += pos % 10 == 0 ? 1000 : 500;
                 p.LastMonsterSeq = Math.Max(p.LastMonsterSeq, r.LastMonsterSeq);
                 p.HighScore = Math.Max(p.HighScore, total);
                 p.WeekScore = Math.Max(p.WeekScore, total);

@@ -269,7 +269,7 @@ public class LobbyJobTests
         Send("PanelLobbyMain", "ButtonInvite");
         Assert.True(RunUntil(() => Active("PanelInviteFriend") && !Active("PanelWait"), 3));
         Invite("Ben Carter");
-        Assert.Equal("Could not log in to the game server. Please try again.", Text("PanelInfo/_contentLabel"));
+        Assert.Equal("That could not be done. The list will now be refreshed.", Text("PanelInfo/_contentLabel"));
         OkAndRefresh(4);
         Assert.Equal("0 / 10", Text("PanelInviteFriend/label"));
         Assert.Equal("5000", Text("PanelRmbShop/Gold/Number"));

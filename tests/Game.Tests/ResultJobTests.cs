@@ -102,6 +102,9 @@ public class ResultJobTests
 
     static int Number(string path) => int.Parse(Text(path));
 
+    // The gold PanelMonsterInfo shows for these positions.
+    static int BossGold(IEnumerable<int> positions) => positions.Sum(p => p % 10 == 0 ? 1000 : 500);
+
     [Fact]
     public void J34_ALevelPlayedPastTheStoredMonsterShowsBestScoreCardsResultAndBossesThenPassedFriendsLeadToTheRankUp()
     {
@@ -120,6 +123,7 @@ public class ResultJobTests
         Assert.True(RunUntil(() => Active("PanelTakeCard/grid/TakeCardItem(Clone)"), 5));
         if (won) Assert.True(RunUntil(() => Active("PanelLastMonster"), 10));
         Assert.True(RunUntil(() => Active("PanelBattleResult"), 10));
+        int gold = Number("PanelBattleResult/gold");
 
         // Best is the score stored before this game; the total is score + bonus, the new best.
         Assert.Equal(oldBest, Number("PanelBattleResult/bestScore"));
@@ -152,8 +156,9 @@ public class ResultJobTests
         Assert.True(RunUntil(() => Text("PanelRankUP/selfObj/score") == best.ToString(), 2));
         Send("PanelRankUP", "ButtonClose");
         Assert.True(RunUntil(() => Application.loadedLevelName == "Loddy" && Active("PanelLobbyMain"), 10));
+        // The header: the gold before, the result's, each boss reward shown and the like's 500.
         Assert.True(RunUntil(() => Text("PanelRmbShop/Gold/Number") == PRoleManager.Instance.UserInfo.Gold.ToString(), 3));
-        Assert.True(PRoleManager.Instance.UserInfo.Gold > oldGold + 500);
+        Assert.Equal(oldGold + gold + BossGold(expected) + 500, PRoleManager.Instance.UserInfo.Gold);
     }
 
     [Fact]
@@ -187,8 +192,9 @@ public class ResultJobTests
         Send("UI Root", "ButtonRefreshScoreOK");
 
         Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 20));
-        // The server's gold, already holding this game's, plus the boss share's 200.
-        int gold = PRoleManager.Instance.UserInfo.Gold + Number("PanelBattleResult/gold");
+        // The server's gold, already holding this game's and its boss rewards, plus the boss share's 200.
+        int reached = PGameLevel.Instance.NowMonsterIndex;
+        int gold = PRoleManager.Instance.UserInfo.Gold + Number("PanelBattleResult/gold") + BossGold(Enumerable.Range(6, reached - 5).Where(p => new[] { 3, 6, 9, 0 }.Contains(p % 10)));
         Send("PanelMonsterInfo", "ButtonShare");
         Assert.True(RunUntil(() => Active("PanelInfo"), 5));
         Assert.Equal(gold + 200, PRoleManager.Instance.UserInfo.Gold);
