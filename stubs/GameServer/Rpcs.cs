@@ -332,12 +332,15 @@ public partial class GameServer
                     IsShowLike = p.Liked ? 0 : 1, IsFiveStar = !p.Rated && p.Games == 3 ? 1 : 0,
                 };
                 JsonArray pool = List("lotto").First(l => I(l, "type") == 1)["animals"].AsArray();
-                for (int pos = p.LastMonsterSeq + 1; pos <= r.LastMonsterSeq && p.Cards.Count < C("bagSize"); pos++)
-                    if (pos % 10 == 3 || pos % 10 == 6 || pos % 10 == 9)
-                        b.PlayerAnimalList.Add(ToPlayerAnimal(p, AddCard(p, pool[random.Next(pool.Count)].GetValue<int>())));
                 for (int pos = Math.Max(0, p.LastMonsterSeq) + 1; pos <= r.LastMonsterSeq; pos++)
-                    if (pos % 10 == 0 || pos % 10 == 3 || pos % 10 == 6 || pos % 10 == 9)
-                        p.Gold += pos % 10 == 0 ? 1000 : 500;
+                    if (pos % 10 == 0)
+                        p.Gold += 1000;
+                    else if (pos % 10 == 3 || pos % 10 == 6 || pos % 10 == 9)
+                    {
+                        p.Gold += 500;
+                        if (p.Cards.Count < C("bagSize"))
+                            b.PlayerAnimalList.Add(ToPlayerAnimal(p, AddCard(p, pool[random.Next(pool.Count)].GetValue<int>())));
+                    }
                 p.LastMonsterSeq = Math.Max(p.LastMonsterSeq, r.LastMonsterSeq);
                 p.HighScore = Math.Max(p.HighScore, total);
                 p.WeekScore = Math.Max(p.WeekScore, total);

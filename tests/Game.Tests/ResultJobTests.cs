@@ -102,7 +102,8 @@ public class ResultJobTests
 
     static int Number(string path) => int.Parse(Text(path));
 
-    // The gold PanelMonsterInfo shows for these positions.
+    // The positions past the stored 5 up to the one reached whose PanelMonsterInfo the result opens, and the gold it shows for them.
+    static int[] BossPositions(int reached) => Enumerable.Range(6, reached - 5).Where(p => new[] { 3, 6, 9, 0 }.Contains(p % 10)).ToArray();
     static int BossGold(IEnumerable<int> positions) => positions.Sum(p => p % 10 == 0 ? 1000 : 500);
 
     [Fact]
@@ -134,7 +135,7 @@ public class ResultJobTests
         Assert.Equal(Math.Min(reached, 29) + 1, GameObject.Find("PanelBattleResult/monsterListGrid").GetComponentsInChildren<PBattleResultAnimalItem>().Length);
 
         // One boss card a passed position ending 3, 6, 9 or 0 beyond the stored 5, each closed with its reward.
-        int[] expected = Enumerable.Range(6, reached - 5).Where(p => new[] { 3, 6, 9, 0 }.Contains(p % 10)).ToArray();
+        int[] expected = BossPositions(reached);
         List<int> positions = new List<int>();
         for (int i = 0; i < expected.Length; i++)
         {
@@ -193,8 +194,7 @@ public class ResultJobTests
 
         Assert.True(RunUntil(() => Active("PanelMonsterInfo"), 20));
         // The server's gold, already holding this game's and its boss rewards, plus the boss share's 200.
-        int reached = PGameLevel.Instance.NowMonsterIndex;
-        int gold = PRoleManager.Instance.UserInfo.Gold + Number("PanelBattleResult/gold") + BossGold(Enumerable.Range(6, reached - 5).Where(p => new[] { 3, 6, 9, 0 }.Contains(p % 10)));
+        int gold = PRoleManager.Instance.UserInfo.Gold + Number("PanelBattleResult/gold") + BossGold(BossPositions(PGameLevel.Instance.NowMonsterIndex));
         Send("PanelMonsterInfo", "ButtonShare");
         Assert.True(RunUntil(() => Active("PanelInfo"), 5));
         Assert.Equal(gold + 200, PRoleManager.Instance.UserInfo.Gold);
