@@ -77,12 +77,12 @@ public class PAndroidPlatform : PPlatform {
         AndroidJavaClass umeng = UmengGameAgent;
         // The argument order sent to Java differs from this method's parameters: cash, coin, then
         // source.
-        umeng.CallStatic("pay", cash, coin, source);
+        umeng.CallStatic("pay", cash, coin, (int)source);
     }
     
     public void UmengPayCash(double cash, EUmengPaySource source, string item, int amount, double coin) {
         AndroidJavaClass umeng = UmengGameAgent;
-        umeng.CallStatic("pay", cash, item, amount, coin, source);
+        umeng.CallStatic("pay", cash, item, amount, coin, (int)source);
     }
     
     public void UmengBuyItem(string item, int amount, double coin) {
@@ -97,12 +97,12 @@ public class PAndroidPlatform : PPlatform {
     
     public void UmengBonus(double coin, EUmengBonusSource source) {
         AndroidJavaClass umeng = UmengGameAgent;
-        umeng.CallStatic("bonus", coin, source);
+        umeng.CallStatic("bonus", coin, (int)source);
     }
 
     public void UmengBonus(string item, int amount, double coin, EUmengBonusSource source) {
         AndroidJavaClass umeng = UmengGameAgent;
-        umeng.CallStatic("bonus", item, amount, coin, source);
+        umeng.CallStatic("bonus", item, amount, coin, (int)source);
     }
     
     public void UmengEvent(string eventId) {
