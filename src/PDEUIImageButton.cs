@@ -51,7 +51,7 @@ public class PDEUIImageButton : PDEUIButton
 	public override void OnEnable ()
 	{
 		base.OnEnable ();
-		if(sprite_target != null)
+		if(Enable && sprite_target != null)
 		{
 			// Shows the hover sprite if the pointer is already over the button when it is
 			// re-activated.
