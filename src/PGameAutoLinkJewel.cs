@@ -138,6 +138,7 @@ class PGameAutoLinkJewel
     /// <param name="nextJewelIndex">判定索引</param>
     private void SetNextJewel(Vector2 nextJewelIndex)
     {
+        _nextJewel = null;
         PBlockArea jewelArea = GetBlockAreaByIndex((int)nextJewelIndex.x, (int)nextJewelIndex.y);
         if (jewelArea == null)
         {
