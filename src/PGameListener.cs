@@ -214,7 +214,7 @@ public class PGameListener : MonoBehaviour
         // infinity.
         if (((_game_time / PGameLevel.Instance.gameTime)) >= 1.0f )
         {
-            HurryUp hurryup = PGameLevel.Instance.hurryUp.GetComponent<HurryUp>();
+            HurryUp hurryup = PGameLevel.Instance.hurryUp != null ? PGameLevel.Instance.hurryUp.GetComponent<HurryUp>() : null;
             if (hurryup != null)
             {
                 hurryup.Stop();
