@@ -84,7 +84,7 @@ public class PGameMoveObjectManager : MonoBehaviour
     {
         for (int i = 0; i < 2; i++)
         {
-            listReward[i].active = false;
+            listMultipleMove[i].active = false;
         }
     }
     /// <summary>
