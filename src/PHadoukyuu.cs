@@ -194,9 +194,8 @@ public class PHadoukyuu : MonoBehaviour
 				
 				gameObject.transform.position = setpos;
 				
-				// Heading is taken from the difference of the normalised positions, not of the
-				// positions themselves.
-				Vector3 vctDiff = Vector3.Normalize(gameObject.transform.position) - Vector3.Normalize(lastpos);
+				// Heading is taken from the difference of the positions themselves.
+				Vector3 vctDiff = gameObject.transform.position - lastpos;
 				vctDiff.z = 0.0f;
 				vctDiff.Normalize();
 				
