@@ -20,7 +20,7 @@ public class PLanguageItem : MonoBehaviour {
 		text.text = PLanguageManager.TextByKeyAndValue(id);
 		text.effectStyle = UILabel.Effect.Outline;
 		text.effectDistance = new Vector2(2f,2f);
-		text.color = new Color(99, 6, 6, 255);
+		text.color = new Color(99f / 255f, 6f / 255f, 6f / 255f, 1f);
 		text.MarkAsChanged();
 	}
 
