@@ -187,7 +187,8 @@ public class PRewardMoveObject : PMoveObject
                             // number can run again.
                             if (PRewardMoveObject.dict_batchofreward[batchnum] == 0)
                             {
-                                PRewardMoveObject.dict_batchofrewarddone[batchnum] = 0;
+                                PRewardMoveObject.dict_batchofrewarddone.Remove(batchnum);
+                                PRewardMoveObject.dict_batchofreward.Remove(batchnum);
                                 isbatch = false;
                             }
                         }
