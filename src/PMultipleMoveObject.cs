@@ -18,7 +18,10 @@ public class PMultipleMoveObject : PMoveObject {
 	
 	// Use this for initialization
 	void Start () {
-		callBackFun = null;
+		if (listObject == null)
+		{
+			callBackFun = null;
+		}
 		
 		_current_time = 0;
 		
