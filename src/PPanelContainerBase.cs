@@ -380,6 +380,7 @@ public class PPanelContainerBase : MonoBehaviour {
 				case EPanelRunMode.EPRM_Back: {
 										//back之前，先获取下一个panel数据
 										Dictionary<string, object> nextPanelData = null;
+										object closedMode = null;
 										if (TryCurrentPanelDataKey ("nextPanelData")) {
 												nextPanelData = CurrentPanelData ("nextPanelData") as Dictionary<string, object>;
 										}
@@ -387,6 +388,7 @@ public class PPanelContainerBase : MonoBehaviour {
 										//当前显示的界面
 										string openningPanelName = CurrentPanelData ("panelName") as string;
 										if (openningPanelName != null) {
+												closedMode = CurrentPanelData ("panelMode");
 												ClosePanelByName (openningPanelName);
 												RemoveCurrentPanelData ();
 										}
@@ -399,10 +401,13 @@ public class PPanelContainerBase : MonoBehaviour {
 												string newpanelname = CurrentPanelData ("panelName") as string;
 												if (newpanelname != null) {
 														// The entry now on top is reshown according to how
-														// it was opened: a Replace panel is opened again,
-														// while an OverLayer panel is unlocked and sent
-														// ReOpenPanel.
+														// the removed panel covered it: after a Replace it is
+														// opened again, after an OverLayer it is unlocked and
+														// sent ReOpenPanel. The Init placeholder is not shown.
 														EPanelRunMode mode = (EPanelRunMode)CurrentPanelData ("panelMode");
+														if (mode != EPanelRunMode.EPRM_Init && closedMode != null) {
+																mode = (EPanelRunMode)closedMode;
+														}
 														if (mode == EPanelRunMode.EPRM_Replace) {
 																OpenPanelByName (newpanelname);     
 														}
