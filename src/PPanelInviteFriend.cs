@@ -138,6 +138,10 @@ public class PPanelInviteFriend : PPanelBase
         {
             // Existing rows are rebound in place; rows beyond the new friend count are destroyed,
             // and i-- keeps the index on the element that moved into the freed slot.
+            if (listObjs.Count == 0)
+            {
+                ResetItems();
+            }
             for (int i = 0; i + 1 < listObjs.Count; i++)
             {
                 int indexInUnList = i + 1;// 开头添加了一个空item
@@ -152,6 +156,10 @@ public class PPanelInviteFriend : PPanelBase
                     i--;
                 }
 
+            }
+            for (int i = listObjs.Count - 1; i < response.FriendsIDsCount; i++)
+            {
+                AddInviteItem(response.FriendsIDsList[i]);
             }
             tempObj.SetActive(false);
         }
