@@ -189,7 +189,16 @@ public class PPanelLogin : PPanelBase
 		}
 		else
 		{
-			PSceneManager.OpenLobbyScene();
+			if(PGuideManager.Instance.IsNewPerson())
+			{
+				PSceneManager.OpenCartoonScene();
+			}
+			else
+			{
+				PGuideManager.IsFirstGame = false;
+				PSceneManager.OpenLobbyScene();
+				Globals.instanse.errorMessage = false;
+			}
 		}
 	}
 	
