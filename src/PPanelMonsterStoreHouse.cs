@@ -182,13 +182,14 @@ public class PPanelMonsterStoreHouse : PPanelBase
 				}
 				else
 				{
-					// An open but empty slot hides level, lock and open button; the equip button
+					// An open but empty slot hides icon, level, lock and open button; the equip button
 					// keeps whatever state it had.
 					monster_item_list[i].lv_label.SetActive(false);
 					monster_item_list[i].max.SetActive(false);
 					monster_item_list[i].lv_icon.SetActive(false);
 					monster_item_list[i].unlock.SetActive(false);
 					monster_item_list[i].open_btn.SetActive(false);
+					monster_item_list[i].icon.SetActive(false);
 				}
 			}
 			else
