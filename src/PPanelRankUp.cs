@@ -69,7 +69,6 @@ public class PPanelRankUp : PPanelBase
 		// surpassList[0] is read below.
 		surpassList = (List<int>)PPanelContainerBase.Instance.CurrentPanelData("RankUpList");
 		
-		aniPlayNum = surpassList.Count;
 		for(int i = 0; i < surpassList.Count; i++)
 		{
 			for(int j = 0; j < rankList.Count; j++)
@@ -95,6 +94,7 @@ public class PPanelRankUp : PPanelBase
 
 		// The animation starts with the last passed player and moves toward the first.
 		index = rankPlayerList.Count - 1;
+		aniPlayNum = rankPlayerList.Count;
 		
 		// The shared feed is sent to the first player that was passed.
 		int userId = surpassList[0];
@@ -105,7 +105,7 @@ public class PPanelRankUp : PPanelBase
 	
 	private void Update()
 	{
-		if(surpassList.Count > 0)
+		if(surpassList.Count > 0 && rankPlayerList.Count > 0)
 		{
 			animationTime -= Time.deltaTime;
 			if(animationTime <= 0.0f)
