@@ -71,7 +71,7 @@ public class PPlate : MonoBehaviour
 			offset = _stoppedDegree + offset % 360;
 			
 			if (_roateDirection == PPlate.EPlateRoateDirection.EPRD_AntiClockWise) {
-				offset *= -1;
+				offset = 2 * _stoppedDegree - offset;
 			}
 			
 			// Result is always in 0..359.
