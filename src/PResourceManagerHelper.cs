@@ -41,11 +41,12 @@ public sealed class PResourceManagerHelper : MonoBehaviour {
 		{
 			WWW www = new WWW(url);
 			yield return www;
-			// On a network error PushResource is never called, so callers waiting on this URL stay
-			// queued in the process map.
+			// On a network error PushResource is called with no texture, so callers waiting on this URL
+			// are released from the process map.
 			if (www.error != null)
 			{
 				Log.Error("Load Resource form {0} erro,", url);
+				PResourceManager.Instance.PushResource(url, null);
 			}
 			else if (www != null && www.isDone)
 			{
