@@ -408,6 +408,10 @@ public class PRoleManager : PManagerBase
 		}
 		
 		int selfIndex = PRoleManager.Instance.RankIndex;
+		if (selfIndex > PRoleManager.Instance.RankList.Count)
+		{
+			return position;
+		}
 		RankListItem currnetItem = PRoleManager.Instance.RankList[selfIndex - 1];
 		if (selfIndex == 1 || currnetItem.WeekScore == PRoleManager.Instance.UserInfo.WeekScore)
 		{
