@@ -63,8 +63,7 @@ public class PSocialFB
     }
 
     /// <summary>
-    /// This tracks what FB.Init reported. None means init has not completed yet, or Logout has
-    /// reset the state.
+    /// This tracks what FB.Init reported. None means init has not completed yet.
     /// </summary>
     private enum EFacebookState
     {
@@ -138,7 +137,7 @@ public class PSocialFB
                 _loginState = ELoginState.ELS_None;
             }
         }
-        else if (_initDelegate != null)
+        if (_initDelegate != null)
         {
             _initDelegate(FB.IsLoggedIn);
             _initDelegate = null;
@@ -219,9 +218,12 @@ public class PSocialFB
     {
         FB.Logout();
         _loginState = ELoginState.ELS_None;
-        // Resetting to None makes the next Login wait on Logining for another init callback. The
-        // instance does not call FB.Init again by itself.
-        _facebookState = EFacebookState.EFS_None;
+        // Once init has completed, the state becomes LoginFalse so the next Login opens the
+        // login dialog. The instance does not call FB.Init again by itself.
+        if (_facebookState != EFacebookState.EFS_None)
+        {
+            _facebookState = EFacebookState.EFS_LoginFalse;
+        }
     }
     public void Login(SocialLoginDelegate loginDelegate)
     {
@@ -340,6 +342,7 @@ public class PSocialFB
             catch (Exception e)
             {
                 Log.Error("FBRequest Parse Error:{0}", e.Message);
+                requestDelegate(null);
             }
         };
         FB.AppRequest(message,to,string.Empty,null,null,iData,iTitle,cd);
@@ -434,10 +437,11 @@ public class PSocialFB
         dict.Add("score", scores.ToString());
         FB.API(Url, HttpMethod.POST, delegate(FBResult result)
         {
-            // On error the delegate is never called.
+            // On error the delegate is called with null.
             if (result.Error != null)
             {
                 Log.Error("SendScores Error:{0}", result.Error);
+                requestDelegate(null);
             }
             else
             {

@@ -63,6 +63,7 @@ public class TestSceneJobTests
 
         Send("PanelTest", "ButtonLogout");
         Assert.Contains("RequestUserInfo(UserId:me) Error:not signed in", Logged(() => Send("PanelTest", "ButtonInfo")));
+        Assert.Contains("LoginResponse : ESRS_Ok", Logged(() => Send("PanelTest", "ButtonLogin"), "LoginResponse"));
     }
 
     [Fact]
