@@ -36,7 +36,7 @@ public class ShadowMap : MonoBehaviour {
 		// Light world-to-clip transform, combined with each renderer's model matrix below.
 		Matrix4x4 V_light = light_cam.projectionMatrix * light_cam.worldToCameraMatrix;
 		Vector4 worldViewLightPos = Camera.mainCamera.worldToCameraMatrix.MultiplyPoint3x4 (light_cam.transform.position);
-		Vector4 worldViewLightDir = Camera.mainCamera.worldToCameraMatrix.MultiplyVector (light_cam.transform.position);
+		Vector4 worldViewLightDir = Camera.mainCamera.worldToCameraMatrix.MultiplyVector (light_cam.transform.forward);
 
 		// Render depth first so the materials receive this frame's map.
 		OnRenderDepthMap ();

@@ -27,6 +27,7 @@ namespace UnityEngine
 			get { return _parent == null ? localRotation : _parent.rotation * localRotation; }
 			set { localRotation = _parent == null ? value : Quaternion.Inverse(_parent.rotation) * value; }
 		}
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale(_parent.lossyScale, localScale); } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
