@@ -80,13 +80,13 @@ public class PMonsterActorBehaviour : MonoBehaviour
 	{
 		// This is the requested amount minus the hp before the hit, not the clamped amount
 		// actually removed; e.g. hp 30, request 50 gives 20.
-		int actual_reduce_hp = reducehp-hp;
+		int left_over_damage = reducehp-hp;
 		hp -= reducehp;
 		if(hp < 0)
 		{
 			hp = 0;
 		}
-		return actual_reduce_hp;
+		return left_over_damage;
 	}
 	
 	public void NotifyHplistReduce(int reducehp)
