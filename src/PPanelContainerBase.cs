@@ -195,7 +195,7 @@ public class PPanelContainerBase : MonoBehaviour {
 						if (go) {
 								// Layer 0 makes the panel receive UI events again; closing and
 								// overlaying move it to layer 8 to lock it.
-								NGUITools.SetLayer (go, 0);
+								NGUITools.SetLayer (go, (int)EPanelLyaer.kDefault);
 								go.SetActive (true);
 								// Each open moves the panel 10 units further along negative z and
 								// each close moves it back, so with the -0.001 start the second
@@ -224,7 +224,7 @@ public class PPanelContainerBase : MonoBehaviour {
 				} else {
 						GameObject go = GameObjectByName (panelName);
 						if (go) {
-								NGUITools.SetLayer (go, 8);
+								NGUITools.SetLayer (go, (int)EPanelLyaer.kIgnoreTouch);
 								_panelZorder += 10;
 								go.SendMessage ("ClosePanel");
 						}
@@ -366,7 +366,7 @@ public class PPanelContainerBase : MonoBehaviour {
 										if (go) {
 												// Locks the covered panel on layer 8 so it ignores
 												// input while the overlay is shown.
-												NGUITools.SetLayer (go, 8);
+												NGUITools.SetLayer (go, (int)EPanelLyaer.kIgnoreTouch);
 										}
 										//当前运行的界面
 										String openningPanelName = CurrentPanelData ("panelName") as string;
@@ -413,7 +413,7 @@ public class PPanelContainerBase : MonoBehaviour {
 														}
 														if (mode == EPanelRunMode.EPRM_OverLayer) {
 																GameObject go = GameObjectByName (newpanelname);
-																NGUITools.SetLayer (go, 0);
+																NGUITools.SetLayer (go, (int)EPanelLyaer.kDefault);
 																Log.Info ("ReOpenPanel {0} before!", go.name);   
 																PanelByName (newpanelname).SendMessage ("ReOpenPanel");
 																Log.Info ("ReOpenPanel end!");

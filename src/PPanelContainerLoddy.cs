@@ -110,9 +110,9 @@ public class PPanelContainerLoddy : PPanelContainerBase{
 	/// otherwise.
 	/// </summary>
 	public void RmbLayer(bool isIgnoreTouch){
-		int layerMask = 0;
+		int layerMask = (int)EPanelLyaer.kDefault;
 		if(isIgnoreTouch){
-			layerMask = 8;
+			layerMask = (int)EPanelLyaer.kIgnoreTouch;
 		}
 		
 		NGUITools.SetLayer(GameObjectByName("PanelRmbShop"),layerMask);
@@ -147,14 +147,14 @@ public class PPanelContainerLoddy : PPanelContainerBase{
 			GameObject rmb = GameObjectByName("PanelRmbShop");
 			float zOrder = _panelZorder;
 
-			int layerMask = 0;
+			int layerMask = (int)EPanelLyaer.kDefault;
 			// For any other panel the bar is put 5 z-units in front of the current panel depth and
 			// kept on layer 0.
 			if(notLayerMask.Contains(panelName)){
-				layerMask = 8;
+				layerMask = (int)EPanelLyaer.kIgnoreTouch;
 			}else{
 				GameObjectZorder(rmb ,zOrder-5);
-				layerMask = 0;
+				layerMask = (int)EPanelLyaer.kDefault;
 			}
 			
 			NGUITools.SetLayer(rmb,layerMask);
