@@ -104,9 +104,8 @@ public class PPanelLobbyMain : PPanelBase {
 		{		
 			PGuideManager.Is5OpenSlot = false;
 			Dictionary<string, object> dti = new Dictionary<string, object>();
-			string strK5 = PLanguageManager.TextByKeyAndValue(89);
 			dti.Add("panelName", "PanelIntroduce");
-			dti.Add("InfoContent", strK5);
+			dti.Add("InfoContent", PLanguageManager.TextByKeyAndValue(89));
 			dti.Add("InfoIntroducePos", PPanelIntroduce.PosMode.POSMODE_CENTER);
 			dti.Add("InfoIntroduceNeedOk", true);
 			dti.Add("panelMode", EPanelRunMode.EPRM_OverLayer);
@@ -118,9 +117,8 @@ public class PPanelLobbyMain : PPanelBase {
 		{		
 			PGuideManager.IsInviteFriend = false;
 			Dictionary<string, object> dti = new Dictionary<string, object>();
-			string strK6 = PLanguageManager.TextByKeyAndValue(90);
 			dti.Add("panelName", "PanelIntroduce");
-			dti.Add("InfoContent", strK6);
+			dti.Add("InfoContent", PLanguageManager.TextByKeyAndValue(90));
 			dti.Add("InfoIntroducePos", PPanelIntroduce.PosMode.POSMODE_CENTER);
 			dti.Add("InfoIntroduceNeedOk", true);
 			dti.Add("panelMode", EPanelRunMode.EPRM_OverLayer);
@@ -132,9 +130,8 @@ public class PPanelLobbyMain : PPanelBase {
 		{		
 			PGuideManager.IsIntroduce = false;
 			Dictionary<string, object> dti = new Dictionary<string, object>();
-			string strK110 = PLanguageManager.TextByKeyAndValue(91);
 			dti.Add("panelName", "PanelIntroduce");
-			dti.Add("InfoContent", strK110);
+			dti.Add("InfoContent", PLanguageManager.TextByKeyAndValue(91));
 			dti.Add("InfoIntroducePos", PPanelIntroduce.PosMode.POSMODE_CENTER);
 			dti.Add("InfoIntroduceNeedOk", true);
 			dti.Add("panelMode", EPanelRunMode.EPRM_OverLayer);
@@ -146,9 +143,8 @@ public class PPanelLobbyMain : PPanelBase {
 		{		
 			PGuideManager.IsMonsterList = false;
 			Dictionary<string, object> dti = new Dictionary<string, object>();
-			string strK109 = PLanguageManager.TextByKeyAndValue(88);
 			dti.Add("panelName", "PanelIntroduce");
-			dti.Add("InfoContent", strK109);
+			dti.Add("InfoContent", PLanguageManager.TextByKeyAndValue(88));
 			dti.Add("InfoIntroducePos", PPanelIntroduce.PosMode.POSMODE_CENTER);
 			dti.Add("InfoIntroduceNeedOk", true);
 			dti.Add("panelMode", EPanelRunMode.EPRM_OverLayer);
