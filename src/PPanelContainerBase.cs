@@ -195,7 +195,7 @@ public class PPanelContainerBase : MonoBehaviour {
 						if (go) {
 								// Layer 0 makes the panel receive UI events again; closing and
 								// overlaying move it to layer 8 to lock it.
-								NGUITools.SetLayer (go, 0);
+								NGUITools.SetLayer (go, (int)EPanelLyaer.kDefault);
 								go.SetActive (true);
 								// Each open moves the panel 10 units further along negative z and
 								// each close moves it back, so with the -0.001 start the second
@@ -224,7 +224,7 @@ public class PPanelContainerBase : MonoBehaviour {
 				} else {
 						GameObject go = GameObjectByName (panelName);
 						if (go) {
-								NGUITools.SetLayer (go, 8);
+								NGUITools.SetLayer (go, (int)EPanelLyaer.kIgnoreTouch);
 								_panelZorder += 10;
 								go.SendMessage ("ClosePanel");
 						}
@@ -366,7 +366,7 @@ public class PPanelContainerBase : MonoBehaviour {
 										if (go) {
 												// Locks the covered panel on layer 8 so it ignores
 												// input while the overlay is shown.
-												NGUITools.SetLayer (go, 8);
+												NGUITools.SetLayer (go, (int)EPanelLyaer.kIgnoreTouch);
 										}
 										//当前运行的界面
 										String openningPanelName = CurrentPanelData ("panelName") as string;
@@ -380,6 +380,7 @@ public class PPanelContainerBase : MonoBehaviour {
 				case EPanelRunMode.EPRM_Back: {
 										//back之前，先获取下一个panel数据
 										Dictionary<string, object> nextPanelData = null;
+										object closedMode = null;
 										if (TryCurrentPanelDataKey ("nextPanelData")) {
 												nextPanelData = CurrentPanelData ("nextPanelData") as Dictionary<string, object>;
 										}
@@ -387,6 +388,7 @@ public class PPanelContainerBase : MonoBehaviour {
 										//当前显示的界面
 										string openningPanelName = CurrentPanelData ("panelName") as string;
 										if (openningPanelName != null) {
+												closedMode = CurrentPanelData ("panelMode");
 												ClosePanelByName (openningPanelName);
 												RemoveCurrentPanelData ();
 										}
@@ -399,16 +401,19 @@ public class PPanelContainerBase : MonoBehaviour {
 												string newpanelname = CurrentPanelData ("panelName") as string;
 												if (newpanelname != null) {
 														// The entry now on top is reshown according to how
-														// it was opened: a Replace panel is opened again,
-														// while an OverLayer panel is unlocked and sent
-														// ReOpenPanel.
+														// the removed panel covered it: after a Replace it is
+														// opened again, after an OverLayer it is unlocked and
+														// sent ReOpenPanel. The Init placeholder is not shown.
 														EPanelRunMode mode = (EPanelRunMode)CurrentPanelData ("panelMode");
+														if (mode != EPanelRunMode.EPRM_Init && closedMode != null) {
+																mode = (EPanelRunMode)closedMode;
+														}
 														if (mode == EPanelRunMode.EPRM_Replace) {
 																OpenPanelByName (newpanelname);     
 														}
 														if (mode == EPanelRunMode.EPRM_OverLayer) {
 																GameObject go = GameObjectByName (newpanelname);
-																NGUITools.SetLayer (go, 0);
+																NGUITools.SetLayer (go, (int)EPanelLyaer.kDefault);
 																Log.Info ("ReOpenPanel {0} before!", go.name);   
 																PanelByName (newpanelname).SendMessage ("ReOpenPanel");
 																Log.Info ("ReOpenPanel end!");
