@@ -168,18 +168,7 @@ public class PPanelLogin : PPanelBase
 				{
 					Log.Info("request animal ranklist success");
 					
-					// New players go to the intro cartoon; others go straight to the lobby and
-					// clear the error flag.
-					if(PGuideManager.Instance.IsNewPerson())
-					{
-						PSceneManager.OpenCartoonScene();
-					}
-					else
-					{
-						PGuideManager.IsFirstGame = false;
-						PSceneManager.OpenLobbyScene();
-                        Globals.instanse.errorMessage = false;
-					}
+					OpenCartoonOrLobby();
 				}
 				else
 				{
@@ -189,16 +178,23 @@ public class PPanelLogin : PPanelBase
 		}
 		else
 		{
-			if(PGuideManager.Instance.IsNewPerson())
-			{
-				PSceneManager.OpenCartoonScene();
-			}
-			else
-			{
-				PGuideManager.IsFirstGame = false;
-				PSceneManager.OpenLobbyScene();
-				Globals.instanse.errorMessage = false;
-			}
+			OpenCartoonOrLobby();
+		}
+	}
+	
+	// New players go to the intro cartoon; others go straight to the lobby and clear the error
+	// flag.
+	private void OpenCartoonOrLobby()
+	{
+		if(PGuideManager.Instance.IsNewPerson())
+		{
+			PSceneManager.OpenCartoonScene();
+		}
+		else
+		{
+			PGuideManager.IsFirstGame = false;
+			PSceneManager.OpenLobbyScene();
+			Globals.instanse.errorMessage = false;
 		}
 	}
 	
