@@ -1,10 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Only Test1 does anything: it shows WindowTest1 and hides this object.
+/// Only Test1 does anything: it shows the window wired in windowTest1 and hides this object.
 /// </summary>
 public class PStartGame : MonoBehaviour
 {
+    public GameObject windowTest1;
+
     // Use this for initialization
     void Start()
     {
@@ -22,9 +24,8 @@ public class PStartGame : MonoBehaviour
 
     void Test1()
     {
-        // Find only returns active objects, so WindowTest1 must already be active.
-        GameObject go = GameObject.Find("WindowTest1");
-        go.SetActive(true);
+        // The window is hidden until now, and Find only returns active objects, so it is wired in the inspector.
+        windowTest1.SetActive(true);
         gameObject.SetActive(false);
     }
     void Test2()
